@@ -390,7 +390,7 @@ namespace QuickFactWeb.Models
         /// Both lookups go in one call. The procedure decides how code and name combine when both
         /// or neither are given. The result is single-use, like the other ObjectResult methods.
         /// </summary>
-        public virtual ObjectResult<sp_Maeiv_Select_Result> sp_Maeiv_Select(string pCodigoProducto, string pNombreProducto)
+        public virtual ObjectResult<sp_Maeinv_Select_Result> sp_Maeiv_Select(string pCodigoProducto, string pNombreProducto)
         {
             var pCodigoProductoParameter = pCodigoProducto != null ?
                 new ObjectParameter("pCodigoProducto", pCodigoProducto) :
@@ -400,7 +400,7 @@ namespace QuickFactWeb.Models
                 new ObjectParameter("pNombreProducto", pNombreProducto) :
                 new ObjectParameter("pNombreProducto", typeof(string));
     
-            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<sp_Maeiv_Select_Result>("sp_Maeiv_Select", pCodigoProductoParameter, pNombreProductoParameter);
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<sp_Maeinv_Select_Result>("sp_Maeiv_Select", pCodigoProductoParameter, pNombreProductoParameter);
         }
     
         /// <summary>

@@ -1,7 +1,6 @@
 namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
 {
     using Microsoft.AspNet.Identity;
-    using QuickFactWeb.Areas.Consignas.Models;
     using QuickFactWeb.Areas.CuentasPorCobrar.Models;
     using QuickFactWeb.Models;
     using System;

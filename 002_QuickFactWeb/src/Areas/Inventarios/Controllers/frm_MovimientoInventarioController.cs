@@ -6,8 +6,6 @@ using System.Web.Mvc;
 using QuickFactWeb.Models;
 using QuickFactWeb.Areas.CuentasPorPagar.Models;
 using QuickFactWeb.Areas.Inventarios.Models;
-using QuickFactWeb.Areas.Contabilidad.Models;
-using dlHerramientasQF;
 using System.Data.SqlClient;
 using Microsoft.AspNet.Identity;
 

@@ -5,7 +5,6 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
     using System.Linq;
     using System.Web;
     using System.Web.Mvc;
-    using Microsoft.Ajax.Utilities;
     using QuickFactWeb.Models;
     using System.Web.Script.Serialization;
     using Zalvera.Entidades;

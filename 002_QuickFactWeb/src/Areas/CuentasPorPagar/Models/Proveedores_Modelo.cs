@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Areas.CuentasPorPagar.Models
+{
+    public class Proveedores_Modelo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Areas.CuentasPorPagar.Models
+{
+    public class QuedansModelo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Areas.Inventarios.Models
+{
+    public class ClienteCotizDeta_Modelo
+    {
+    }
+}

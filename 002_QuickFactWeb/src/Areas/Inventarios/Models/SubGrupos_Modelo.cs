@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Areas.Inventarios.Models
+{
+    public class SubGrupos_Modelo
+    {
+    }
+}

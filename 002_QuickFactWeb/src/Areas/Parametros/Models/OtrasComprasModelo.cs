@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Areas.Parametros.Models
+{
+    public class OtrasComprasModelo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Models
+{
+    public class TipoDescuentos
+    {
+    }
+}

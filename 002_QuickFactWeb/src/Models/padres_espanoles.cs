@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Models
+{
+    public class padres_espanoles
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Models
+{
+    public class productos_rechazados
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Models
+{
+    public class sp_ProvCotizEntrega_Select_Result
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Models
+{
+    public class sp_SubGrupos_Select_Result
+    {
+    }
+}

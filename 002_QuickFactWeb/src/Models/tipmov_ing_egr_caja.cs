@@ -1,0 +1,6 @@
+namespace QuickFactWeb.Models
+{
+    public class tipmov_ing_egr_caja
+    {
+    }
+}
