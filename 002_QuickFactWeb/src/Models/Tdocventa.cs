@@ -1,6 +1,10 @@
+using System;
+
 namespace QuickFactWeb.Models
 {
     public class Tdocventa
     {
+        public int id { get; set; }
+        public string descrip { get; set; }
     }
 }
