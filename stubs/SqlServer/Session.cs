@@ -41,7 +41,7 @@ sealed class Session
         finally { _db?.Dispose(); }
     }
 
-    void Reply(TokenWriter w) => _io.WriteMessage(TypeResponse, w.ToArray());
+    void Reply(TokenWriter w) { var b = w.ToArray(); Log($"reply {b.Length} bytes: {Convert.ToHexString(b.AsSpan(0, Math.Min(b.Length, 200)))}"); _io.WriteMessage(TypeResponse, b); }
 
     void Log(string s) { if (_opt.Verbose) Console.Error.WriteLine(s); }
 
