@@ -41,7 +41,7 @@ sealed class Session
         finally { _db?.Dispose(); }
     }
 
-    void Reply(TokenWriter w) { var b = w.ToArray(); Log($"reply {b.Length} bytes: {Convert.ToHexString(b.AsSpan(0, Math.Min(b.Length, 200)))}"); _io.WriteMessage(TypeResponse, b); }
+    void Reply(TokenWriter w) => _io.WriteMessage(TypeResponse, w.ToArray());
 
     void Log(string s) { if (_opt.Verbose) Console.Error.WriteLine(s); }
 
@@ -244,7 +244,7 @@ sealed class Session
         Log("SQL: " + sql);
         using var cmd = new MySqlCommand(sql, _db);
         foreach (var (name, value) in ps)
-            cmd.Parameters.AddWithValue(name.StartsWith('@') ? name : "@" + name, value ?? DBNull.Value);
+            if (!string.IsNullOrEmpty(name)) cmd.Parameters.AddWithValue(name.StartsWith('@') ? name : "@" + name, value ?? DBNull.Value);
         using var reader = cmd.ExecuteReader();
         bool anyResult = false;
         do
@@ -293,7 +293,16 @@ sealed class Session
             exprs.Add(expr);
         }
         int extra = Array.IndexOf(used, false);
-        if (extra >= 0)
+        if (declared.Count == 0) // unknown procedure (or one without parameters): let MariaDB report it
+        {
+            exprs.Clear();
+            for (int a = 0; a < args.Count; a++)
+            {
+                if (args[a].Sql != null) exprs.Add(args[a].Sql);
+                else { exprs.Add("@__p" + a); ps.Add(("@__p" + a, args[a].Value)); }
+            }
+        }
+        else if (extra >= 0)
             throw new InvalidOperationException(args[extra].Name != null
                 ? $"@{args[extra].Name} is not a parameter for procedure {proc}."
                 : $"Procedure or function {proc} has too many arguments specified.");

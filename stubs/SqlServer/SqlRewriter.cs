@@ -57,6 +57,12 @@ static class SqlRewriter
         ["SYSDATETIME"] = "NOW", ["SYSUTCDATETIME"] = "UTC_TIMESTAMP", ["NEWID"] = "UUID", ["CHARINDEX"] = "LOCATE",
         ["SCOPE_IDENTITY"] = "LAST_INSERT_ID", ["DATALENGTH"] = "LENGTH",
     };
+    // MariaDB wants these right before their "(" (EF writes "cast (", "COUNT (")
+    static readonly HashSet<string> NoSpaceFunctions = new(StringComparer.OrdinalIgnoreCase)
+    {
+        "CAST", "COUNT", "SUM", "MIN", "MAX", "AVG", "SUBSTRING", "SUBSTR", "TRIM", "POSITION", "EXTRACT", "NOW", "CURDATE",
+        "CURTIME", "DATE_ADD", "DATE_SUB", "ADDDATE", "SUBDATE", "GROUP_CONCAT", "MID", "STDEV", "STDDEV", "VARIANCE", "SYSDATE",
+    };
     static readonly Dictionary<string, string> GlobalVars = new(StringComparer.OrdinalIgnoreCase)
     {
         ["@@ROWCOUNT"] = "ROW_COUNT()", ["@@IDENTITY"] = "LAST_INSERT_ID()", ["@@SPID"] = "CONNECTION_ID()",
@@ -343,6 +349,11 @@ static class SqlRewriter
             }
             int nx = NextSig(t, i);
             bool call = nx >= 0 && t[nx].IsSym('(');
+            if (call && nx == i + 2 && x.Kind == K.Word && (NoSpaceFunctions.Contains(x.Value) || Functions.ContainsKey(x.Value)))
+            {
+                t.RemoveAt(i + 1);
+                nx = i + 1;
+            }
             if (x.Kind == K.Word && call && Functions.TryGetValue(x.Value, out var fn)) t[i] = new Tok(K.Word, fn);
             else if (x.Kind == K.Var && GlobalVars.TryGetValue(x.Value, out var gv)) t[i] = new Tok(K.Word, gv);
             else if (x.Is("SERVERPROPERTY") && call && MatchParen(t, nx) is var close && close > 0)

@@ -15,7 +15,6 @@ sealed class ResultColumn
     public ColKind Kind;
     public int Size;          // byte size for Int/Float
     public byte Precision, Scale;
-    public bool Nullable = true;
 
     static readonly DateTime SqlEpoch = new(1900, 1, 1);
     static readonly DateTime SqlMin = new(1753, 1, 1);
@@ -45,7 +44,7 @@ sealed class ResultColumn
             var sc = (MySqlDbColumn)schema[i];
             var values = rows.Select(r => r[i]).Where(v => v != null);
             bool computed = string.IsNullOrEmpty(sc.BaseTableName);
-            var c = new ResultColumn { Name = sc.ColumnName, Nullable = sc.AllowDBNull != false };
+            var c = new ResultColumn { Name = sc.ColumnName };
             long size = sc.ColumnSize ?? 0;
             switch (sc.ProviderType)
             {
@@ -100,7 +99,7 @@ sealed class ResultColumn
         foreach (var c in cols)
         {
             w.U32(0);                          // UserType
-            w.U16((ushort)(c.Nullable ? 0x01 : 0x00)); // Flags
+            w.U16(0x01);                       // Flags: always nullable (SqlClient reads non-nullable columns as fixed-length types)
             switch (c.Kind)
             {
                 case ColKind.Int: w.U8(0x26); w.U8((byte)c.Size); break;
@@ -213,6 +212,10 @@ sealed class ResultColumn
 
     // ---------------- RPC parameter values (client -> server) ----------------
 
+    // varchar parameters come in the code page of the collation announced at login (1252)
+    static readonly Encoding Ansi = GetAnsi();
+    static Encoding GetAnsi() { Encoding.RegisterProvider(CodePagesEncodingProvider.Instance); return Encoding.GetEncoding(1252); }
+
     /// <summary>Reads TYPE_INFO followed by the value of one RPC parameter; returns DBNull.Value for NULL.</summary>
     public static object ReadParamValue(PayloadReader r)
     {
@@ -276,7 +279,7 @@ sealed class ResultColumn
                 else { int len = r.U16(); data = len == 0xFFFF ? null : r.Bytes(len); }
                 if (data == null) return DBNull.Value;
                 if (!isChar) return data;
-                return t is 0xE7 or 0xEF ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
+                return t is 0xE7 or 0xEF ? Encoding.Unicode.GetString(data) : Ansi.GetString(data);
             }
             case 0x23: case 0x63: case 0x22:                      // TEXT NTEXT IMAGE
             {
@@ -285,7 +288,7 @@ sealed class ResultColumn
                 int len = r.I32();
                 if (len < 0) return DBNull.Value;
                 var data = r.Bytes(len);
-                return t == 0x22 ? data : t == 0x63 ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
+                return t == 0x22 ? data : t == 0x63 ? Encoding.Unicode.GetString(data) : Ansi.GetString(data);
             }
             case 0xF1:                                            // XML
             {
