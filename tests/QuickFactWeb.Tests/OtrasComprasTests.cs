@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text.Json;
+using Xunit;
+
+namespace QuickFactWeb.Tests
+{
+    public class OtrasComprasTests
+    {
+        const string B = "/Parametros/frm_MantenimientoOtrasCompras/";
+
+        static object Escalar(string sql, params (string, object)[] p)
+        {
+            using var cn = new SqlConnection(Sitio.Conexion);
+            cn.Open();
+            using var cmd = new SqlCommand(sql, cn);
+            foreach (var (n, v) in p) cmd.Parameters.AddWithValue(n, v);
+            return cmd.ExecuteScalar();
+        }
+
+        static Dictionary<string, string> Compra(string comprob, string fechaIng = "2026-11-12") => new()
+        {
+            ["comprob"] = comprob, ["tipodoc"] = "2", ["fecha"] = "2026-11-10", ["fecha_ing"] = fechaIng, ["idbodega"] = "2",
+            ["codprov"] = "PROV02", ["plazo"] = "15", ["grab_sin_iva"] = "100", ["val_iva"] = "13", ["iva_ret"] = "1",
+            ["iva_per"] = "0", ["fovial"] = "0", ["ecotrans"] = "0", ["exenta"] = "5", ["nosujeto"] = "0", ["total"] = "117",
+            ["ctacargo"] = "610107", ["ctaabono"] = "210101", ["ctaexenta"] = "610106", ["numretencion"] = "0",
+            ["Concepto"] = "Reparacion " + comprob,
+        };
+
+        /// <summary>Saves a purchase through Crear; returns the redirected page and the new id (0 when none).</summary>
+        static (string html, int id) Crear(Dictionary<string, string> f)
+        {
+            var html = Sitio.Admin().Post(B + "Crear", f);
+            var id = Escalar("SELECT MAX(id) FROM otras_compras WHERE comprob = @c", ("@c", f["comprob"]));
+            return (html, id is DBNull ? 0 : Convert.ToInt32(id));
+        }
+
+        static string Nuevo() => "OC" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        static Dictionary<string, string> Contable(int id, string comprob) => new()
+        {
+            ["id"] = id.ToString(), ["comprobante"] = comprob, ["nombrep"] = "Servicios Electricos del Pacifico",
+            ["comprob"] = comprob, ["fecha_ing"] = "2026-11-12", ["bodega_cxp"] = "2", ["fecha_cxp"] = "2026-11-10",
+            ["codigo_cxp"] = "PROV02", ["gravado_cxp"] = "100", ["iva_cxp"] = "13", ["monto_cxp"] = "117", ["plazo_cxp"] = "15",
+        };
+
+        [Fact]
+        public void IndexMuestraTituloTiposDeDocumentoYBodegas()
+        {
+            var html = Sitio.Admin().Get(B + "Index");
+            Assert.Contains("<h2>Mantenimiento de Otras Compras</h2>", html);
+            Assert.Contains("<option value=\"1\">Factura</option>", html);
+            Assert.Contains("<option value=\"1\">Bodega Central</option>", html);
+        }
+
+        [Fact]
+        public void CrearGuardaLaCompraYLaListaLaMuestra()
+        {
+            var comprob = Nuevo();
+            var (html, id) = Crear(Compra(comprob));
+            Assert.Contains("El resgitro ha sido guardado con exito", html);
+            Assert.True(id > 0);
+            var lista = Sitio.Admin().Get(B + "Lista?desde=2026-11-01&hasta=2026-11-10");
+            Assert.Contains($"<td>{comprob}</td>", lista);
+            Assert.Contains("<td>Servicios Electricos del Pacifico</td>", lista);
+            Assert.DoesNotContain(comprob, Sitio.Admin().Get(B + "Lista?desde=2026-11-11&hasta=2026-11-30"));
+        }
+
+        [Fact]
+        public void CrearEnPeriodoCerradoSeRechazaConElMotivo()
+        {
+            Escalar("INSERT INTO FechasCierres (IdBodega, Fecha, Motivo) SELECT 2, '2000-12-31', 'prueba' " +
+                    "WHERE NOT EXISTS (SELECT 1 FROM FechasCierres WHERE IdBodega = 2 AND Fecha = '2000-12-31')");
+            var comprob = Nuevo();
+            var (html, id) = Crear(Compra(comprob, "2000-06-30"));
+            Assert.Contains("El resgitro No ha sido guardado  porque El periodo esta cerrado", html);
+            Assert.Equal(0, id);
+        }
+
+        [Fact]
+        public void CalculosDaIvaValorConIvaRetencionYTotal()
+        {
+            var json = JsonDocument.Parse(Sitio.Admin().Get(B + "Calculos?pValor=100")).RootElement;
+            Assert.Equal(13, json.GetProperty("iva").GetDouble());
+            Assert.Equal(113, json.GetProperty("masiva").GetDouble());
+            Assert.Equal(1, json.GetProperty("retencion").GetDouble());
+            Assert.Equal(112, json.GetProperty("total").GetDouble());
+        }
+
+        [Fact]
+        public void DetallesMuestraLaCompraConElNombreDelProveedor()
+        {
+            var comprob = Nuevo();
+            var (_, id) = Crear(Compra(comprob));
+            var html = Sitio.Admin().Get(B + "Detalles/" + id);
+            Assert.Contains($"Compra {id} - comprobante {comprob}", html);
+            Assert.Contains("Proveedor: PROV02 - Servicios Electricos del Pacifico", html);
+            Assert.Contains("<option selected=\"selected\" value=\"2\">Sucursal Norte</option>", html);
+            Assert.Contains("name=\"grab_sin_iva\" value=\"100.00\"", html);
+        }
+
+        [Fact]
+        public void EditarCambiaLaCompra()
+        {
+            var comprob = Nuevo();
+            var (_, id) = Crear(Compra(comprob));
+            var f = Compra(comprob);
+            f["id"] = id.ToString(); f["Concepto"] = "Cambiado " + comprob; f["total"] = "120";
+            var json = JsonDocument.Parse(Sitio.Admin().Post(B + "Editar/" + id, f)).RootElement;
+            Assert.Equal(id, json.GetProperty("partida").GetInt32());
+            Assert.Equal("", json.GetProperty("mensaje").GetString());
+            Assert.Equal("Cambiado " + comprob, Escalar("SELECT concepto FROM otras_compras WHERE id = @i", ("@i", id)));
+            Assert.Equal(120m, Convert.ToDecimal(Escalar("SELECT total FROM otras_compras WHERE id = @i", ("@i", id))));
+        }
+
+        [Fact]
+        public void ContabilizarGeneraLaPartidaCuadradaYLaCuentaPorPagar()
+        {
+            var comprob = Nuevo();
+            var (_, id) = Crear(Compra(comprob));
+            var json = JsonDocument.Parse(Sitio.Admin().Post(B + "Contabilizar/" + id, Contable(id, comprob))).RootElement;
+            Assert.Equal("", json.GetProperty("mensaje").GetString());
+            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT aplicado FROM otras_compras WHERE id = @i", ("@i", id))));
+            var partida = Convert.ToInt32(Escalar("SELECT idpartida FROM otras_compras WHERE id = @i", ("@i", id)));
+            Assert.Equal(118m, Convert.ToDecimal(Escalar("SELECT SUM(cargo) FROM gldet WHERE idhead = @p", ("@p", partida))));
+            Assert.Equal(118m, Convert.ToDecimal(Escalar("SELECT SUM(abono) FROM gldet WHERE idhead = @p", ("@p", partida))));
+            Assert.Equal(117m, Convert.ToDecimal(Escalar("SELECT abono FROM gldet WHERE idhead = @p AND cuenta = '210101'", ("@p", partida))));
+            Assert.Equal(117m, Convert.ToDecimal(Escalar("SELECT saldo FROM cxp_head WHERE idfact = @i AND codigo = 'PROV02' " +
+                "AND comprobant = @c", ("@i", id), ("@c", comprob))));
+        }
+
+        [Fact]
+        public void BuscarCuentasPorDescripcionLuegoPorCodigoYSinResultadoFalse()
+        {
+            var c = Sitio.Admin();
+            var porDescrip = c.Post(B + "buscar", new() { ["cuenta"] = "6101", ["descrip"] = "credito fiscal" });
+            Assert.Equal("[{\"CUENTA\":\"110501\",\"DESCRIP\":\"IVA Credito Fiscal\"}]", porDescrip);
+            Assert.Contains("\"CUENTA\":\"610106\"", c.Post(B + "buscar", new() { ["cuenta"] = "6101", ["descrip"] = "" }));
+            Assert.Equal("false", c.Post(B + "buscar", new() { ["cuenta"] = "999999", ["descrip"] = "" }));
+        }
+
+        [Fact]
+        public void ObtenerDatosProveedorPorCodigoYDesconocidoEnBlanco()
+        {
+            var c = Sitio.Admin();
+            Assert.Equal("{\"nombre\":\"Servicios Electricos del Pacifico\"}", c.Post(B + "ObtenerDatosProveedor", new() { ["cod"] = "PROV02" }));
+            Assert.Equal("{\"codigo\":\"\",\"neumonico\":\"\",\"nombre\":\"\"}", c.Post(B + "ObtenerDatosProveedor", new() { ["cod"] = "NOEXISTE" }));
+        }
+
+        [Fact]
+        public void ObtenerDatosProveedormBuscaPorParteDelNombre()
+        {
+            var lista = JsonDocument.Parse(Sitio.Admin().Post(B + "ObtenerDatosProveedorm", new() { ["nombre"] = "ceiba" }))
+                .RootElement.EnumerateArray().ToList();
+            Assert.Contains(lista, x => x.GetProperty("Codigo").GetString() == "PROV03");
+        }
+
+        [Fact]
+        public void AnularOtrasComprasAnulaLaCompraSuPartidaYSuCuentaPorPagar()
+        {
+            var comprob = Nuevo();
+            var (_, id) = Crear(Compra(comprob));
+            Sitio.Admin().Post(B + "Contabilizar/" + id, Contable(id, comprob));
+            var json = Sitio.Admin().Post(B + "AnularOtrasCompras", new() { ["IdHead"] = id.ToString(), ["Bodega"] = "2" });
+            Assert.Equal("{\"Success\":\"Compra Anulada Correctamente\"}", json);
+            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT anulado FROM otras_compras WHERE id = @i", ("@i", id))));
+            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT anulado FROM glhead WHERE origen = 'OtrasCompras' AND idorigen = @i", ("@i", id))));
+            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT anulado FROM cxp_head WHERE idfact = @i AND comprobant = @c",
+                ("@i", id), ("@c", comprob))));
+        }
+    }
+}
