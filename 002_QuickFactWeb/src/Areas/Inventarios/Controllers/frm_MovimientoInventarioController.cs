@@ -108,8 +108,8 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             ViewBag.lstTipo = _db.tip_movinv.Where(x => x.tipo == 1).ToList();
             ViewBag.lstTipoEgreso = _db.tip_movinv.Where(x => x.tipo == 2).ToList();
             ViewBag.lstBodega = _db.bodega.ToList();
-            ViewBag.lstTipDocumento = _db.sp_Tdocventa_Select(0);
-            ViewBag.notacred = _db.sp_Tdocventa_Select(10);
+            ViewBag.lstTipDocumento = _db.sp_Tdocventa_Select(0).ToList();
+            ViewBag.notacred = _db.sp_Tdocventa_Select(10).ToList();
             ViewBag.FechaSelec = fecha;
             var modelo = new Invhead_Modelo();
             var resultado = _db.sp_InvHeadIndividual_Select(id).FirstOrDefault();
