@@ -339,7 +339,7 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
                     mensaje = "";
                     db.sp_cxcAnularPagos(IdHead);
                     db.sp_cxcGenerarPartidaanular(IdHead);
-                    GetIp.bitacora(this.Controlador, "Aplicar", "Aplicacion de  a pago a clientes con id: " + IdHead, User.Identity.GetUserName());
+                    GetIp.bitacora(this.Controlador, "Anular", "Anulacion de pago a clientes con id: " + IdHead, User.Identity.GetUserName());
                     retorno = "1";
                     return Json(new { respuesta = retorno, mensaje = mensaje }, JsonRequestBehavior.AllowGet);
                 }
