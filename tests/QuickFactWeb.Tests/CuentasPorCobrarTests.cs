@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
-using System.Text.Json;
 using Xunit;
+using static QuickFactWeb.Tests.Sitio;
 
 namespace QuickFactWeb.Tests
 {
@@ -14,17 +13,8 @@ namespace QuickFactWeb.Tests
         const string Tipos = "/CuentasPorCobrar/frm_MantenimientoTipoClientes/", Pagos = "/CuentasPorCobrar/frm_PagoClientes/";
         static readonly string Hoy = DateTime.Today.ToString("yyyy-MM-dd");
 
-        static object Sql(string sql, params object[] args)
-        {
-            using var cn = new SqlConnection(Sitio.Conexion);
-            cn.Open();
-            using var cmd = new SqlCommand(sql, cn);
-            for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-            return cmd.ExecuteScalar();
-        }
         static int N(string sql, params object[] a) => Convert.ToInt32(Sql(sql, a));
         static decimal D(string sql, params object[] a) => Convert.ToDecimal(Sql(sql, a));
-        static JsonElement Json(string s) => JsonDocument.Parse(s).RootElement;
         static string Unico() => Guid.NewGuid().ToString("N").Substring(0, 10);
 
         // A new customer with two open receivables of 100 and 50.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.Json;
 using Xunit;
+using static QuickFactWeb.Tests.Sitio;
 
 namespace QuickFactWeb.Tests
 {
@@ -19,7 +19,7 @@ namespace QuickFactWeb.Tests
         [Fact]
         public void TrasladosPendientesCopiaLosDeValorDosYMarcaEntregadoLosDeUno()
         {
-            var json = JsonDocument.Parse(Sitio.Admin().Get("/Home/metodo_traslado_pendientesenvio")).RootElement;
+            var json = Json(Sitio.Admin().Get("/Home/metodo_traslado_pendientesenvio"));
             Assert.Equal("6f1c2a9e-0d3b-4c47-9d0a-2b7e5f4c1a01", json.GetProperty("IDUsuario").GetString());
             var lista = json.GetProperty("metodo_traslado_pendientesenvio").EnumerateArray().ToList();
             Assert.Equal(new[] { "Traslado de bebidas", "entregado", "Traslado de limpieza" },

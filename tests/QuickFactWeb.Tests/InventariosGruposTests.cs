@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
+using static QuickFactWeb.Tests.Sitio;
 
 namespace QuickFactWeb.Tests
 {
@@ -17,15 +17,6 @@ namespace QuickFactWeb.Tests
         // Grupos_Modelo accepts letters only, so the unique part is made of letters.
         static string Unico(string prefijo) =>
             prefijo + new string(Guid.NewGuid().ToString("N").Take(10).Select(c => (char)('a' + Convert.ToInt32(c.ToString(), 16))).ToArray());
-
-        static object Valor(string sql, params object[] p)
-        {
-            using var cn = new SqlConnection(Sitio.Conexion);
-            cn.Open();
-            using var cmd = new SqlCommand(sql, cn);
-            for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-            return cmd.ExecuteScalar();
-        }
 
         static string Multipart(HttpClient c, string url, Dictionary<string, string> campos, string archivo = null, byte[] bytes = null)
         {
@@ -42,7 +33,7 @@ namespace QuickFactWeb.Tests
             return d;
         }
 
-        static int IdGrupo(string desc) => Convert.ToInt32(Valor("SELECT Id FROM Grupos WHERE Descripcion = @p0", desc));
+        static int IdGrupo(string desc) => Convert.ToInt32(Sql("SELECT Id FROM Grupos WHERE Descripcion = @p0", desc));
 
         [Fact]
         public void GruposIndexListaYCreateGet()
@@ -62,13 +53,13 @@ namespace QuickFactWeb.Tests
             var desc = Unico("Grupo ");
             var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
             Assert.Contains("Grupo guardado", Multipart(c, G + "Create", Grupo(desc), "foto.png", png));
-            var imagen = (string)Valor("SELECT Imagen FROM Grupos WHERE Descripcion = @p0", desc);
+            var imagen = (string)Sql("SELECT Imagen FROM Grupos WHERE Descripcion = @p0", desc);
             Assert.Matches(@"^/Imagenes/ImagenesProductos/ComercialLaEsperanza_\d{14}\.png$", imagen);
-            Assert.Equal(13m, Convert.ToDecimal(Valor("SELECT PorcentajeIva FROM Grupos WHERE Descripcion = @p0", desc)));
+            Assert.Equal(13m, Convert.ToDecimal(Sql("SELECT PorcentajeIva FROM Grupos WHERE Descripcion = @p0", desc)));
             var r = c.GetAsync(imagen).Result;
             Assert.Equal(HttpStatusCode.OK, r.StatusCode);
             Assert.Equal(png, r.Content.ReadAsByteArrayAsync().Result);
-            Assert.Equal(1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM Bitacora WHERE Descripcion = @p0 AND NombreUsuario = 'admin'", "Creacion de nuevo grupo: " + desc)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM Bitacora WHERE Descripcion = @p0 AND NombreUsuario = 'admin'", "Creacion de nuevo grupo: " + desc)));
         }
 
         [Fact]
@@ -77,11 +68,11 @@ namespace QuickFactWeb.Tests
             var c = Sitio.Admin();
             var desc = Unico("Grupo ");
             Multipart(c, G + "Create", Grupo(desc));
-            Assert.Equal("Imagen Pendiente", Valor("SELECT Imagen FROM Grupos WHERE Descripcion = @p0", desc));
+            Assert.Equal("Imagen Pendiente", Sql("SELECT Imagen FROM Grupos WHERE Descripcion = @p0", desc));
             Assert.Contains("La descripcion de este grupo ya existe", Multipart(c, G + "Create", Grupo("  " + desc.ToUpper() + " ")));
             var otro = Unico("Grupo ");
             Assert.Contains("El archivo seleccionado no es una imagen", Multipart(c, G + "Create", Grupo(otro), "notas.txt", new byte[] { 65 }));
-            Assert.Equal(1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM Grupos WHERE Descripcion IN (@p0, @p1)", desc, otro)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM Grupos WHERE Descripcion IN (@p0, @p1)", desc, otro)));
         }
 
         [Fact]
@@ -102,7 +93,7 @@ namespace QuickFactWeb.Tests
             var id = IdGrupo(desc).ToString();
             var nuevo = Unico("Cambiado ");
             Assert.Contains("Grupo modificado", Multipart(c, G + "Edit", Grupo(nuevo, id)));
-            Assert.Equal(nuevo, Valor("SELECT Descripcion FROM Grupos WHERE Id = @p0", id));
+            Assert.Equal(nuevo, Sql("SELECT Descripcion FROM Grupos WHERE Id = @p0", id));
             Assert.Contains("el registro pudo ser eliminado", Multipart(c, G + "Edit", Grupo(nuevo, "987654")));
         }
 
@@ -133,7 +124,7 @@ namespace QuickFactWeb.Tests
             Assert.Contains("La descripcion de este sub-grupo ya existe", c.Post(S + "Create", SubGrupo("2", " " + desc.ToUpper())));
             Assert.Contains("El registro ha sido agregado!", c.Post(S + "Create", SubGrupo("1", desc)));
             Assert.Contains("La Descripcion del Sub Grupo es Requerida", c.Post(S + "Create", SubGrupo("1", "")));
-            Assert.Equal(2, Convert.ToInt32(Valor("SELECT COUNT(*) FROM SubGrupos WHERE descripcion = @p0", desc)));
+            Assert.Equal(2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM SubGrupos WHERE descripcion = @p0", desc)));
         }
 
         [Fact]
@@ -142,14 +133,14 @@ namespace QuickFactWeb.Tests
             var c = Sitio.Admin();
             var desc = Unico("Sub ");
             c.Post(S + "Create", SubGrupo("3", desc));
-            var id = Convert.ToInt32(Valor("SELECT id FROM SubGrupos WHERE descripcion = @p0", desc)).ToString();
+            var id = Convert.ToInt32(Sql("SELECT id FROM SubGrupos WHERE descripcion = @p0", desc)).ToString();
             Assert.Contains("value=\"" + desc + "\"", c.Get(S + "Edit/" + id));
             Assert.Contains("Elemento para busqueda vacio", c.Get(S + "Edit"));
             Assert.Contains("El registro que busca no existe", c.Get(S + "Edit/987654"));
 
             var nuevo = Unico("Sub ");
             Assert.Contains("El registro ha sido agregado!", c.Post(S + "Edit", SubGrupo("2", nuevo, id)));
-            Assert.Equal(nuevo, Valor("SELECT descripcion FROM SubGrupos WHERE id = @p0 AND idlinea = 2", id));
+            Assert.Equal(nuevo, Sql("SELECT descripcion FROM SubGrupos WHERE id = @p0 AND idlinea = 2", id));
             Assert.Contains("el registro pudo ser eliminado", c.Post(S + "Edit", SubGrupo("2", nuevo, "987654")));
         }
     }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.Json;
 using Xunit;
+using static QuickFactWeb.Tests.Sitio;
 
 namespace QuickFactWeb.Tests
 {
@@ -9,8 +9,6 @@ namespace QuickFactWeb.Tests
     {
         const string C = "/Inventarios/frm_rptComparativoVentaDosMeses/";
         const string V = "/Inventarios/frm_rptVentasAgrupadasPorProducto/";
-
-        static JsonElement Json(string texto) => JsonDocument.Parse(texto).RootElement;
 
         static List<string> Codigos(string texto) =>
             Json(texto).EnumerateArray().Select(x => x.GetProperty("codinv").GetString()).ToList();

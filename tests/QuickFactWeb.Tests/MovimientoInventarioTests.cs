@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Net.Http;
-using System.Text.Json;
 using Xunit;
+using static QuickFactWeb.Tests.Sitio;
 
 namespace QuickFactWeb.Tests
 {
@@ -18,18 +17,9 @@ namespace QuickFactWeb.Tests
             .ToDictionary(p => p[0], p => p.Length > 1 ? p[1] : "");
         static string G(string a) => c.Get(M + a);
         static string P(string a, string form) => c.Post(M + a, D(form));
-        static JsonElement J(string body) => JsonDocument.Parse(body).RootElement;
-        static string S(string body, string p) => J(body).GetProperty(p).ToString();
+        static string S(string body, string p) => Json(body).GetProperty(p).ToString();
         static string V(string body) => S(body, "valor");
 
-        static object Sql(string q, params object[] p)
-        {
-            using var cn = new SqlConnection(Sitio.Conexion);
-            cn.Open();
-            using var cmd = new SqlCommand(q, cn);
-            for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-            return cmd.ExecuteScalar();
-        }
         static decimal N(string q, params object[] p) => Convert.ToDecimal(Sql(q, p));
 
         static string Producto(decimal pmedi = 2)
@@ -49,7 +39,7 @@ namespace QuickFactWeb.Tests
 
         static int Compra(string doc, string cod = null, decimal u = 10, decimal total = 30, string tip = "1", decimal monto = 113)
         {
-            var r = J(P("GuardarINVHead", Cabeza(doc, tip: tip, monto: monto)));
+            var r = Json(P("GuardarINVHead", Cabeza(doc, tip: tip, monto: monto)));
             Assert.Equal("1", r.GetProperty("id").GetString());
             int id = r.GetProperty("valor").GetInt32();
             if (cod != null) Assert.Equal("1", Det(id, cod, u, total, "L" + doc));
@@ -85,7 +75,7 @@ namespace QuickFactWeb.Tests
         [Fact]
         public void GettipoDevuelveLosTiposDeSalida()
         {
-            var tipos = J(G("gettipo?pTipo=2")).EnumerateArray().ToList();
+            var tipos = Json(G("gettipo?pTipo=2")).EnumerateArray().ToList();
             Assert.Contains(tipos, t => t.GetProperty("descrip").GetString() == "Ajuste de salida");
             Assert.All(tipos, t => Assert.Equal(2, t.GetProperty("tipo").GetInt32()));
         }
@@ -126,7 +116,7 @@ namespace QuickFactWeb.Tests
             Assert.Equal("1", V(P("GuardarINVLote", $"fechacompr={F}&codlote=L{doc}&fechavence=2031-09-01&existencia=4&ordenventa=0&activo=1&fechault={F}&codinv={cod}&idbodega=1")));
             Assert.Equal(4m, N("SELECT existencia FROM invlote WHERE codlote = @p0", "L" + doc));
             Assert.Contains($"<td>{cod}</td>", G($"AgregarDetalle?fecha={F}&id={id}"));
-            Assert.Equal(12m, J(G($"obtenerdetalle?id={id}"))[0].GetProperty("total").GetDecimal());
+            Assert.Equal(12m, Json(G($"obtenerdetalle?id={id}"))[0].GetProperty("total").GetDecimal());
             Assert.NotEqual("1", Det(0, cod));
             Assert.NotEqual("1", Det(id, "NO" + cod));
             Assert.Equal(1m, N("SELECT COUNT(*) FROM invdet WHERE idhead = @p0", id));
@@ -210,9 +200,9 @@ namespace QuickFactWeb.Tests
         public void ProveedorNuevoYSuCodigoRepetido()
         {
             var cod = "P" + U();
-            Assert.Equal(1, J(G($"codigo_existente?codigo={cod}")).GetInt32());
+            Assert.Equal(1, Json(G($"codigo_existente?codigo={cod}")).GetInt32());
             Assert.Equal(cod, S(P("CrearProveedor", $"Codigo={cod}&nombre=Proveedor {cod}&PLAZO=15&contrib_campo=1"), "idpro"));
-            Assert.Equal(0, J(G($"codigo_existente?codigo={cod}")).GetInt32());
+            Assert.Equal(0, Json(G($"codigo_existente?codigo={cod}")).GetInt32());
             Assert.Equal("\"\"", P("CrearProveedor", $"Codigo={cod}&nombre=Otro"));
             Assert.Equal("15", S(G($"ObtenerNombreProveedor?CodProveedor={cod}"), "plazo"));
             Assert.Equal("", S(G("ObtenerNombreProveedor?CodProveedor=NO" + cod), "mensaje"));
@@ -222,8 +212,8 @@ namespace QuickFactWeb.Tests
         public void ProductoNuevoExistenciaYServicios()
         {
             var cod = Producto(2.5m);
-            Assert.Equal(0, J(G($"comporbarcodigoexistenteprod?codigo={cod}")).GetInt32());
-            Assert.Equal(1, J(G($"comporbarcodigoexistenteprod?codigo=NO{cod}")).GetInt32());
+            Assert.Equal(0, Json(G($"comporbarcodigoexistenteprod?codigo={cod}")).GetInt32());
+            Assert.Equal(1, Json(G($"comporbarcodigoexistenteprod?codigo=NO{cod}")).GetInt32());
             Assert.Equal("", S(P("Producto", $"codinv={cod}&descrip=Otra"), "codigo"));
             var r = G($"ObtenerNombreProducto?CodProducto={cod}");
             Assert.Equal(("2.5000", "1"), (S(r, "pmedi"), S(r, "es_perecedero")));

@@ -1,24 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
-using System.Text.Json;
 using Xunit;
+using static QuickFactWeb.Tests.Sitio;
 
 namespace QuickFactWeb.Tests
 {
     public class OtrasComprasTests
     {
         const string B = "/Parametros/frm_MantenimientoOtrasCompras/";
-
-        static object Escalar(string sql, params (string, object)[] p)
-        {
-            using var cn = new SqlConnection(Sitio.Conexion);
-            cn.Open();
-            using var cmd = new SqlCommand(sql, cn);
-            foreach (var (n, v) in p) cmd.Parameters.AddWithValue(n, v);
-            return cmd.ExecuteScalar();
-        }
 
         static Dictionary<string, string> Compra(string comprob, string fechaIng = "2026-11-12") => new()
         {
@@ -33,7 +23,7 @@ namespace QuickFactWeb.Tests
         static (string html, int id) Crear(Dictionary<string, string> f)
         {
             var html = Sitio.Admin().Post(B + "Crear", f);
-            var id = Escalar("SELECT MAX(id) FROM otras_compras WHERE comprob = @c", ("@c", f["comprob"]));
+            var id = Sql("SELECT MAX(id) FROM otras_compras WHERE comprob = @p0", f["comprob"]);
             return (html, id is DBNull ? 0 : Convert.ToInt32(id));
         }
 
@@ -71,8 +61,8 @@ namespace QuickFactWeb.Tests
         [Fact]
         public void CrearEnPeriodoCerradoSeRechazaConElMotivo()
         {
-            Escalar("INSERT INTO FechasCierres (IdBodega, Fecha, Motivo) SELECT 2, '2000-12-31', 'prueba' " +
-                    "WHERE NOT EXISTS (SELECT 1 FROM FechasCierres WHERE IdBodega = 2 AND Fecha = '2000-12-31')");
+            Sql("INSERT INTO FechasCierres (IdBodega, Fecha, Motivo) SELECT 2, '2000-12-31', 'prueba' " +
+                "WHERE NOT EXISTS (SELECT 1 FROM FechasCierres WHERE IdBodega = 2 AND Fecha = '2000-12-31')");
             var comprob = Nuevo();
             var (html, id) = Crear(Compra(comprob, "2000-06-30"));
             Assert.Contains("El resgitro No ha sido guardado  porque El periodo esta cerrado", html);
@@ -82,7 +72,7 @@ namespace QuickFactWeb.Tests
         [Fact]
         public void CalculosDaIvaValorConIvaRetencionYTotal()
         {
-            var json = JsonDocument.Parse(Sitio.Admin().Get(B + "Calculos?pValor=100")).RootElement;
+            var json = Json(Sitio.Admin().Get(B + "Calculos?pValor=100"));
             Assert.Equal(13, json.GetProperty("iva").GetDouble());
             Assert.Equal(113, json.GetProperty("masiva").GetDouble());
             Assert.Equal(1, json.GetProperty("retencion").GetDouble());
@@ -108,11 +98,11 @@ namespace QuickFactWeb.Tests
             var (_, id) = Crear(Compra(comprob));
             var f = Compra(comprob);
             f["id"] = id.ToString(); f["Concepto"] = "Cambiado " + comprob; f["total"] = "120";
-            var json = JsonDocument.Parse(Sitio.Admin().Post(B + "Editar/" + id, f)).RootElement;
+            var json = Json(Sitio.Admin().Post(B + "Editar/" + id, f));
             Assert.Equal(id, json.GetProperty("partida").GetInt32());
             Assert.Equal("", json.GetProperty("mensaje").GetString());
-            Assert.Equal("Cambiado " + comprob, Escalar("SELECT concepto FROM otras_compras WHERE id = @i", ("@i", id)));
-            Assert.Equal(120m, Convert.ToDecimal(Escalar("SELECT total FROM otras_compras WHERE id = @i", ("@i", id))));
+            Assert.Equal("Cambiado " + comprob, Sql("SELECT concepto FROM otras_compras WHERE id = @p0", id));
+            Assert.Equal(120m, Convert.ToDecimal(Sql("SELECT total FROM otras_compras WHERE id = @p0", id)));
         }
 
         [Fact]
@@ -120,15 +110,15 @@ namespace QuickFactWeb.Tests
         {
             var comprob = Nuevo();
             var (_, id) = Crear(Compra(comprob));
-            var json = JsonDocument.Parse(Sitio.Admin().Post(B + "Contabilizar/" + id, Contable(id, comprob))).RootElement;
+            var json = Json(Sitio.Admin().Post(B + "Contabilizar/" + id, Contable(id, comprob)));
             Assert.Equal("", json.GetProperty("mensaje").GetString());
-            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT aplicado FROM otras_compras WHERE id = @i", ("@i", id))));
-            var partida = Convert.ToInt32(Escalar("SELECT idpartida FROM otras_compras WHERE id = @i", ("@i", id)));
-            Assert.Equal(118m, Convert.ToDecimal(Escalar("SELECT SUM(cargo) FROM gldet WHERE idhead = @p", ("@p", partida))));
-            Assert.Equal(118m, Convert.ToDecimal(Escalar("SELECT SUM(abono) FROM gldet WHERE idhead = @p", ("@p", partida))));
-            Assert.Equal(117m, Convert.ToDecimal(Escalar("SELECT abono FROM gldet WHERE idhead = @p AND cuenta = '210101'", ("@p", partida))));
-            Assert.Equal(117m, Convert.ToDecimal(Escalar("SELECT saldo FROM cxp_head WHERE idfact = @i AND codigo = 'PROV02' " +
-                "AND comprobant = @c", ("@i", id), ("@c", comprob))));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT aplicado FROM otras_compras WHERE id = @p0", id)));
+            var partida = Convert.ToInt32(Sql("SELECT idpartida FROM otras_compras WHERE id = @p0", id));
+            Assert.Equal(118m, Convert.ToDecimal(Sql("SELECT SUM(cargo) FROM gldet WHERE idhead = @p0", partida)));
+            Assert.Equal(118m, Convert.ToDecimal(Sql("SELECT SUM(abono) FROM gldet WHERE idhead = @p0", partida)));
+            Assert.Equal(117m, Convert.ToDecimal(Sql("SELECT abono FROM gldet WHERE idhead = @p0 AND cuenta = '210101'", partida)));
+            Assert.Equal(117m, Convert.ToDecimal(Sql("SELECT saldo FROM cxp_head WHERE idfact = @p0 AND codigo = 'PROV02' " +
+                "AND comprobant = @p1", id, comprob)));
         }
 
         [Fact]
@@ -152,8 +142,7 @@ namespace QuickFactWeb.Tests
         [Fact]
         public void ObtenerDatosProveedormBuscaPorParteDelNombre()
         {
-            var lista = JsonDocument.Parse(Sitio.Admin().Post(B + "ObtenerDatosProveedorm", new() { ["nombre"] = "ceiba" }))
-                .RootElement.EnumerateArray().ToList();
+            var lista = Json(Sitio.Admin().Post(B + "ObtenerDatosProveedorm", new() { ["nombre"] = "ceiba" })).EnumerateArray().ToList();
             Assert.Contains(lista, x => x.GetProperty("Codigo").GetString() == "PROV03");
         }
 
@@ -165,10 +154,9 @@ namespace QuickFactWeb.Tests
             Sitio.Admin().Post(B + "Contabilizar/" + id, Contable(id, comprob));
             var json = Sitio.Admin().Post(B + "AnularOtrasCompras", new() { ["IdHead"] = id.ToString(), ["Bodega"] = "2" });
             Assert.Equal("{\"Success\":\"Compra Anulada Correctamente\"}", json);
-            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT anulado FROM otras_compras WHERE id = @i", ("@i", id))));
-            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT anulado FROM glhead WHERE origen = 'OtrasCompras' AND idorigen = @i", ("@i", id))));
-            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT anulado FROM cxp_head WHERE idfact = @i AND comprobant = @c",
-                ("@i", id), ("@c", comprob))));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT anulado FROM otras_compras WHERE id = @p0", id)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT anulado FROM glhead WHERE origen = 'OtrasCompras' AND idorigen = @p0", id)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT anulado FROM cxp_head WHERE idfact = @p0 AND comprobant = @p1", id, comprob)));
         }
     }
 }

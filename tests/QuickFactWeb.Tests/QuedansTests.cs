@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
-using System.Text.Json;
 using Xunit;
+using static QuickFactWeb.Tests.Sitio;
 
 namespace QuickFactWeb.Tests
 {
@@ -11,25 +10,16 @@ namespace QuickFactWeb.Tests
     {
         const string B = "/CuentasPorPagar/frm_Quedans/";
 
-        static object Escalar(string sql, params (string, object)[] p)
-        {
-            using var cn = new SqlConnection(Sitio.Conexion);
-            cn.Open();
-            using var cmd = new SqlCommand(sql, cn);
-            foreach (var (n, v) in p) cmd.Parameters.AddWithValue(n, v);
-            return cmd.ExecuteScalar();
-        }
-
         /// <summary>A supplier of its own with two open payables and a paid one; returns its code and the payable ids.</summary>
         static (string cod, int cta1, int cta2) Proveedor()
         {
             var cod = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Escalar("INSERT INTO proveedores (Codigo, nombre) VALUES (@c, @n)", ("@c", cod), ("@n", "Proveedor " + cod));
+            Sql("INSERT INTO proveedores (Codigo, nombre) VALUES (@p0, @p1)", cod, "Proveedor " + cod);
             int Cta(string comp, decimal saldo)
             {
-                Escalar("INSERT INTO cxp_head (fecha, comprobant, codigo, nombre, monto, plazo, saldo, anulado) " +
-                    "VALUES ('2026-10-01', @p, @c, 'x', @s, 30, @s, 0)", ("@p", comp), ("@c", cod), ("@s", saldo));
-                return Convert.ToInt32(Escalar("SELECT MAX(id) FROM cxp_head WHERE codigo = @c", ("@c", cod)));
+                Sql("INSERT INTO cxp_head (fecha, comprobant, codigo, nombre, monto, plazo, saldo, anulado) " +
+                    "VALUES ('2026-10-01', @p0, @p1, 'x', @p2, 30, @p2, 0)", comp, cod, saldo);
+                return Convert.ToInt32(Sql("SELECT MAX(id) FROM cxp_head WHERE codigo = @p0", cod));
             }
             var a = Cta("7001", 100m);
             var b = Cta("7002", 250.5m);
@@ -72,8 +62,8 @@ namespace QuickFactWeb.Tests
         [Fact]
         public void ObtenercorrelDaElNumeroDelCorrelativoQuedan()
         {
-            var esperado = Convert.ToInt32(Escalar("SELECT Correlativo FROM Correlativos WHERE TipoCorrel = 'Quedan'"));
-            var json = JsonDocument.Parse(Sitio.Admin().Get(B + "obtenercorrel")).RootElement;
+            var esperado = Convert.ToInt32(Sql("SELECT Correlativo FROM Correlativos WHERE TipoCorrel = 'Quedan'"));
+            var json = Json(Sitio.Admin().Get(B + "obtenercorrel"));
             Assert.Equal(esperado, json.GetProperty("correlativo").GetInt32());
         }
 
@@ -92,15 +82,14 @@ namespace QuickFactWeb.Tests
         [Fact]
         public void GuardarGrabaLosDetallesElegidosYAvanzaElCorrelativo()
         {
-            var antes = Convert.ToInt32(Escalar("SELECT Correlativo FROM Correlativos WHERE TipoCorrel = 'Quedan'"));
+            var antes = Convert.ToInt32(Sql("SELECT Correlativo FROM Correlativos WHERE TipoCorrel = 'Quedan'"));
             var (id, cod, a, _) = Quedan();
-            Assert.Equal(antes, Convert.ToInt32(Escalar("SELECT comprob FROM quedanhead WHERE id = @i", ("@i", id))));
-            Assert.True(Convert.ToInt32(Escalar("SELECT Correlativo FROM Correlativos WHERE TipoCorrel = 'Quedan'")) > antes);
-            Assert.Equal(a, Convert.ToInt32(Escalar("SELECT MAX(idcuenta) FROM quedandet WHERE idhead = @i", ("@i", id))));
-            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM quedandet WHERE idhead = @i AND codprov = @c",
-                ("@i", id), ("@c", cod))));
-            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Bitacora WHERE Controlador = 'frm_Quedans' " +
-                "AND Accion = 'Guardar' AND Descripcion = @d", ("@d", "Guardar Nuevo proveedor " + id))));
+            Assert.Equal(antes, Convert.ToInt32(Sql("SELECT comprob FROM quedanhead WHERE id = @p0", id)));
+            Assert.True(Convert.ToInt32(Sql("SELECT Correlativo FROM Correlativos WHERE TipoCorrel = 'Quedan'")) > antes);
+            Assert.Equal(a, Convert.ToInt32(Sql("SELECT MAX(idcuenta) FROM quedandet WHERE idhead = @p0", id)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM quedandet WHERE idhead = @p0 AND codprov = @p1", id, cod)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM Bitacora WHERE Controlador = 'frm_Quedans' " +
+                "AND Accion = 'Guardar' AND Descripcion = @p0", "Guardar Nuevo proveedor " + id)));
         }
 
         [Fact]
@@ -132,9 +121,9 @@ namespace QuickFactWeb.Tests
             Detalle(f, "detalle", 0, false, "7001", "100", a);
             Detalle(f, "detalle2", 0, true, "7002", "250.5", b);
             Assert.Equal(id.ToString(), Sitio.Admin().Post(B + "Modificar/" + id, f));
-            Assert.Equal(250.5m, Convert.ToDecimal(Escalar("SELECT valor FROM quedanhead WHERE id = @i", ("@i", id))));
-            Assert.Equal(b, Convert.ToInt32(Escalar("SELECT MAX(idcuenta) FROM quedandet WHERE idhead = @i", ("@i", id))));
-            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM quedandet WHERE idhead = @i", ("@i", id))));
+            Assert.Equal(250.5m, Convert.ToDecimal(Sql("SELECT valor FROM quedanhead WHERE id = @p0", id)));
+            Assert.Equal(b, Convert.ToInt32(Sql("SELECT MAX(idcuenta) FROM quedandet WHERE idhead = @p0", id)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM quedandet WHERE idhead = @p0", id)));
         }
 
         [Fact]
@@ -142,7 +131,7 @@ namespace QuickFactWeb.Tests
         {
             var (id, _, _, _) = Quedan();
             Assert.Equal(id.ToString(), Sitio.Admin().Post(B + "Anular", new() { ["id"] = id.ToString() }));
-            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT anulado FROM quedanhead WHERE id = @i", ("@i", id))));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT anulado FROM quedanhead WHERE id = @p0", id)));
         }
 
         [Fact]
@@ -156,8 +145,7 @@ namespace QuickFactWeb.Tests
         [Fact]
         public void ObtenerDatosProveedormBuscaPorParteDelNombre()
         {
-            var lista = JsonDocument.Parse(Sitio.Admin().Post(B + "ObtenerDatosProveedorm", new() { ["nombre"] = "El Sol" }))
-                .RootElement.EnumerateArray().ToList();
+            var lista = Json(Sitio.Admin().Post(B + "ObtenerDatosProveedorm", new() { ["nombre"] = "El Sol" })).EnumerateArray().ToList();
             var p = Assert.Single(lista, x => x.GetProperty("Codigo").GetString() == "PROV01");
             Assert.Equal("Distribuidora El Sol, S.A. de C.V.", p.GetProperty("nombre").GetString());
             Assert.Equal(30, p.GetProperty("PLAZO").GetInt32());

@@ -1,8 +1,11 @@
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Net;
 using System.Net.Http;
-using System.Text.RegularExpressions;
-using System.Threading.Tasks;
+using System.Text.Json;
+
+// The tests share one site and database: they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace QuickFactWeb.Tests
 {
@@ -26,6 +29,19 @@ namespace QuickFactWeb.Tests
         }
 
         public static HttpClient Admin() => Cliente("admin", "admin123");
+
+        /// <summary>Runs a statement on the test database with args bound to @p0, @p1, ... and returns its first value.</summary>
+        public static object Sql(string sql, params object[] args)
+        {
+            using var cn = new SqlConnection(Conexion);
+            cn.Open();
+            using var cmd = new SqlCommand(sql, cn);
+            for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+            return cmd.ExecuteScalar();
+        }
+
+        /// <summary>The root element of a JSON text.</summary>
+        public static JsonElement Json(string texto) => JsonDocument.Parse(texto).RootElement;
 
         public static string Get(this HttpClient c, string url)
         {
