@@ -115,7 +115,7 @@ namespace QuickFactWeb.Tests
             Assert.Contains("El campo es Requerido", Crear(""));
             var e = Editar(1, "");
             Assert.Contains("El campo es Requerido", e);
-            Assert.Contains("Pequena", e); // ViewBag.Tipo holds the Tallas rows there
+            Assert.Contains("3 - Gobierno", e); // the customer types, as the GET lists them
         }
 
         [Fact]

@@ -123,6 +123,7 @@ namespace QuickFactWeb.Tests
             Assert.Matches("2 - Abarrotes</td>\\s*<td>" + desc, c.Get(S + "Lista"));
             Assert.Contains("La descripcion de este sub-grupo ya existe", c.Post(S + "Create", SubGrupo("2", " " + desc.ToUpper())));
             Assert.Contains("El registro ha sido agregado!", c.Post(S + "Create", SubGrupo("1", desc)));
+            Assert.Contains("La descripcion de este sub-grupo ya existe", c.Post(S + "Create", SubGrupo("1", desc))); // not hidden by group 2's
             Assert.Contains("La Descripcion del Sub Grupo es Requerida", c.Post(S + "Create", SubGrupo("1", "")));
             Assert.Equal(2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM SubGrupos WHERE descripcion = @p0", desc)));
         }

@@ -83,7 +83,9 @@ namespace QuickFactWeb.Tests
         public void DetallesMuestraLaCompraConElNombreDelProveedor()
         {
             var comprob = Nuevo();
-            var (_, id) = Crear(Compra(comprob));
+            var f = Compra(comprob);
+            f["fecha"] = DateTime.Today.AddDays(5).ToString("yyyy-MM-dd"); // after today: found by id whatever its date
+            var (_, id) = Crear(f);
             var html = Sitio.Admin().Get(B + "Detalles/" + id);
             Assert.Contains($"Compra {id} - comprobante {comprob}", html);
             Assert.Contains("Proveedor: PROV02 - Servicios Electricos del Pacifico", html);

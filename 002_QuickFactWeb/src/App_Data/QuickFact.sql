@@ -283,12 +283,6 @@ CREATE TABLE `Tipclientes` (
   PRIMARY KEY (`id`)
 );
 
-CREATE TABLE `Tallas` (
-  `IdTallas` INT NOT NULL AUTO_INCREMENT,
-  `Descripcion` VARCHAR(255) NULL,
-  PRIMARY KEY (`IdTallas`)
-);
-
 CREATE TABLE `cxc` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `tiraje` VARCHAR(255) NULL,
@@ -928,7 +922,7 @@ BEGIN
 END$$
 
 -- Id 0: the purchases dated (fecha) from FechaDesde to FechaHasta, whole days; otherwise the purchase with
--- that id within those dates.
+-- that id, whatever its date.
 CREATE OR REPLACE PROCEDURE sp_Otras_Compras_Select(IN p_Id INT, IN p_FechaDesde DATETIME, IN p_FechaHasta DATETIME)
 BEGIN
   SELECT o.id, o.comprob, o.fecha, o.fecha_ing, o.codprov,
@@ -938,8 +932,7 @@ BEGIN
          o.tipodoc, o.ctacargo, o.ctaabono, o.ctaexenta, o.idbodega, o.ctafovial, o.ctacotrans, o.numretencion,
          o.ccfnotacredito, o.concepto, o.aplicado, o.anulado
   FROM otras_compras o
-  WHERE (IFNULL(p_Id, 0) = 0 OR o.id = p_Id)
-    AND DATE(o.fecha) BETWEEN DATE(p_FechaDesde) AND DATE(p_FechaHasta)
+  WHERE (IFNULL(p_Id, 0) = 0 AND DATE(o.fecha) BETWEEN DATE(p_FechaDesde) AND DATE(p_FechaHasta)) OR o.id = p_Id
   ORDER BY o.fecha, o.id;
 END$$
 
@@ -1411,8 +1404,6 @@ DELIMITER ;
 -- ---------------------------------------------------------------- start-up rows
 INSERT IGNORE INTO Tipclientes (id, Nombre, esgobierno) VALUES
   (1, 'Consumidor final', 0), (2, 'Contribuyente', 0), (3, 'Gobierno', 1);
-
-INSERT IGNORE INTO Tallas (IdTallas, Descripcion) VALUES (1, 'Pequena'), (2, 'Mediana'), (3, 'Grande');
 
 INSERT IGNORE INTO tipo_pago (id, descrip, esbanco, cuenta) VALUES
   (1, 'Efectivo', 0, '110101'), (2, 'Cheque', 1, NULL), (3, 'Transferencia bancaria', 1, NULL);
@@ -1997,7 +1988,8 @@ BEGIN
 END$$
 
 -- Journal entry of a movement (origen 'COMPRA'); made again if it exists. Purchase: Dr inventory (warehouse account)
--- for the value with freight, Dr VAT credit, Dr perception; Cr the supplier (credit) or cash, Cr VAT withheld.
+-- for the value with freight, Dr VAT credit, Dr perception; Cr the supplier (credit or credit note, tipodoc 10) or
+-- cash, Cr VAT withheld.
 -- Exits (tip_movinv.tipo 2, e.g. returns) get the same lines the other way round.
 CREATE OR REPLACE PROCEDURE sp_PartidaCompras(IN p_pIdInvHead INT)
 BEGIN
@@ -2023,7 +2015,7 @@ BEGIN
          h.iva, h.percepcion, h.retencion,
          IFNULL(NULLIF((SELECT b.cuenta FROM bodega b WHERE b.id = h.bodega), ''),
                 (SELECT Valor FROM configuracion WHERE Nombre = 'CtaInventario' LIMIT 1)),
-         IF(h.plazo > 0,
+         IF(h.plazo > 0 OR h.tipodoc = 10,
             IFNULL(NULLIF((SELECT p.CUENTA FROM proveedores p WHERE p.Codigo = h.codprov ORDER BY p.idProveedores LIMIT 1), ''),
                    (SELECT Valor FROM configuracion WHERE Nombre = 'CtaProveedores' LIMIT 1)),
             (SELECT Valor FROM configuracion WHERE Nombre = 'CtaCaja' LIMIT 1)),

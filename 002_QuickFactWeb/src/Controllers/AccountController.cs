@@ -29,7 +29,7 @@ namespace QuickFactWeb.Controllers
                     idUsuario = db.Users.Where(x => x.UserName == model.UserName).Select(x => x.Id).FirstOrDefault();
                 }
                 var ticket = new FormsAuthenticationTicket(1, model.UserName, DateTime.Now,
-                    DateTime.Now.Add(FormsAuthentication.Timeout), model.RememberMe, idUsuario ?? "");
+                    DateTime.Now.Add(FormsAuthentication.Timeout), false, idUsuario ?? "");
                 var cookie = new HttpCookie(FormsAuthentication.FormsCookieName, FormsAuthentication.Encrypt(ticket));
                 cookie.HttpOnly = true;
                 Response.Cookies.Add(cookie);

@@ -15,8 +15,5 @@ namespace QuickFactWeb.Models
         [DataType(DataType.Password)]
         [Display(Name = "Contraseña")]
         public string Password { get; set; }
-
-        [Display(Name = "¿Recordarme?")]
-        public bool RememberMe { get; set; }
     }
 }

@@ -162,7 +162,7 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
                 tipocliente.Nombre = "";
             }
 
-            ViewBag.Tipo = db.Tallas.ToList();
+            ViewBag.Tipo = db.Tipclientes.ToList();
 
             if (tipocliente.Nombre != "")
             {

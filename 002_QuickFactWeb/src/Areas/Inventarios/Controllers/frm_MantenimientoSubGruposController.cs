@@ -44,10 +44,8 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             {
                 string pParametro = "";
                 pParametro = modelo.Descripcion.Trim();
-                // Matches on trimmed, lower-cased description in any group and keeps only the
-                // first hit, so a same-named subgroup in another group can shadow one in the
-                // chosen group and the duplicate goes undetected.
-                sub =  db.SubGrupos.Where(x => x.descripcion.Trim().ToLower() == pParametro.Trim().ToLower()).FirstOrDefault();
+                // Matches on trimmed, lower-cased description within the chosen group.
+                sub =  db.SubGrupos.Where(x => x.descripcion.Trim().ToLower() == pParametro.Trim().ToLower() && x.idlinea == modelo.Idlinea).FirstOrDefault();
                 if (sub == null) {
                     sub = new SubGrupos();
                     sub.descripcion = "";
