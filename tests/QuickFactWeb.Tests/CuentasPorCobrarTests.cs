@@ -201,6 +201,10 @@ namespace QuickFactWeb.Tests
             var c = Sitio.Admin();
             var ap = new Dictionary<string, string> { ["IdHead"] = id.ToString(), ["fecha"] = Hoy, ["bodega"] = "1" };
             string Resp(string accion) => Json(c.Post(Pagos + accion, ap)).GetProperty("respuesta").GetString();
+            Assert.Equal("2", Resp("Aplicar")); // no credentials to confirm it
+            Assert.Equal(100m, Saldo(id1));
+            ap["UserName"] = "admin";
+            ap["Password"] = "admin123";
             Assert.Equal("1", Resp("Aplicar"));
             Assert.Equal(40m, Saldo(id1));
             Assert.Equal(0m, Saldo(id2));
@@ -209,6 +213,10 @@ namespace QuickFactWeb.Tests
             Assert.Equal("2", Resp("Aplicar")); // not twice
             Assert.Equal(40m, Saldo(id1));
 
+            ap["Password"] = "otra";
+            Assert.Equal("2", Resp("Anular")); // wrong password
+            Assert.Equal(40m, Saldo(id1));
+            ap["Password"] = "admin123";
             Assert.Equal("1", Resp("Anular"));
             Assert.Equal(100m, Saldo(id1));
             Assert.Equal(50m, Saldo(id2));
@@ -223,6 +231,7 @@ namespace QuickFactWeb.Tests
         {
             var (cod, id1, _) = ClienteConDeudas();
             int id = Guardar(cod, (id1, 10m));
+            int viejo = Json(Sitio.Admin().Post(Pagos + "Guardar", Pago("objeto.", cod, "2000-01-15", (id1, 10m)))).GetProperty("bandera").GetInt32();
             Sql("INSERT INTO FechasCierres (IdBodega, Fecha, Motivo) VALUES (1, '2000-01-31', @p0)", cod);
             try
             {
@@ -230,8 +239,12 @@ namespace QuickFactWeb.Tests
                 var r = Json(c.Post(Pagos + "Guardar", Pago("objeto.", cod, "2000-01-15", (id1, 10m))));
                 Assert.Equal(0, r.GetProperty("bandera").GetInt32());
                 Assert.Contains("cerrado", r.GetProperty("mensaje").GetString());
-                Assert.Equal(1, N("SELECT COUNT(*) FROM cxc WHERE codcliente = @p0", cod));
-                var a = Json(c.Post(Pagos + "Aplicar", new() { ["IdHead"] = id.ToString(), ["fecha"] = "2000-01-15" }));
+                Assert.Equal(2, N("SELECT COUNT(*) FROM cxc WHERE codcliente = @p0", cod));
+                var m = Pago("obj.", cod, Hoy, (id1, 5m)); // a closed-period payment moved to today
+                m["id"] = viejo.ToString();
+                Assert.Contains("cerrado", Json(c.Post(Pagos + "Modificar", m)).GetProperty("mensaje").GetString());
+                Assert.Equal(10m, D("SELECT monto FROM cxc WHERE id = @p0", viejo));
+                var a = Json(c.Post(Pagos + "Aplicar", new() { ["IdHead"] = id.ToString(), ["fecha"] = "2000-01-15", ["UserName"] = "admin", ["Password"] = "admin123" }));
                 Assert.Contains("cerrado", a.GetProperty("mensaje").GetString());
                 Assert.Equal(100m, Saldo(id1));
             }

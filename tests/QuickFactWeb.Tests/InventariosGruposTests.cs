@@ -33,6 +33,8 @@ namespace QuickFactWeb.Tests
             return d;
         }
 
+        static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
+
         static int IdGrupo(string desc) => Convert.ToInt32(Sql("SELECT Id FROM Grupos WHERE Descripcion = @p0", desc));
 
         [Fact]
@@ -51,10 +53,10 @@ namespace QuickFactWeb.Tests
         {
             var c = Sitio.Admin();
             var desc = Unico("Grupo ");
-            var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
+            var png = Png;
             Assert.Contains("Grupo guardado", Multipart(c, G + "Create", Grupo(desc), "foto.png", png));
             var imagen = (string)Sql("SELECT Imagen FROM Grupos WHERE Descripcion = @p0", desc);
-            Assert.Matches(@"^/Imagenes/ImagenesProductos/ComercialLaEsperanza_\d{14}\.png$", imagen);
+            Assert.Matches(@"^/Imagenes/ImagenesProductos/ComercialLaEsperanza_\d{14}_[0-9a-f]{32}\.png$", imagen);
             Assert.Equal(13m, Convert.ToDecimal(Sql("SELECT PorcentajeIva FROM Grupos WHERE Descripcion = @p0", desc)));
             var r = c.GetAsync(imagen).Result;
             Assert.Equal(HttpStatusCode.OK, r.StatusCode);
@@ -89,11 +91,13 @@ namespace QuickFactWeb.Tests
         {
             var c = Sitio.Admin();
             var desc = Unico("Grupo ");
-            Multipart(c, G + "Create", Grupo(desc));
+            Multipart(c, G + "Create", Grupo(desc), "foto.png", Png);
             var id = IdGrupo(desc).ToString();
+            var imagen = Sql("SELECT Imagen FROM Grupos WHERE Id = @p0", id);
             var nuevo = Unico("Cambiado ");
             Assert.Contains("Grupo modificado", Multipart(c, G + "Edit", Grupo(nuevo, id)));
             Assert.Equal(nuevo, Sql("SELECT Descripcion FROM Grupos WHERE Id = @p0", id));
+            Assert.Equal(imagen, Sql("SELECT Imagen FROM Grupos WHERE Id = @p0", id)); // no new file keeps the picture
             Assert.Contains("el registro pudo ser eliminado", Multipart(c, G + "Edit", Grupo(nuevo, "987654")));
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 using static QuickFactWeb.Tests.Sitio;
 
@@ -19,6 +20,10 @@ namespace QuickFactWeb.Tests
         static string P(string a, string form) => c.Post(M + a, D(form));
         static string S(string body, string p) => Json(body).GetProperty(p).ToString();
         static string V(string body) => S(body, "valor");
+
+        // Posts an action on purchase id with the anti-forgery token of its Modificar page.
+        static string PT(string a, object id, string form = "") => P(a, $"{form}idhead={id}&__RequestVerificationToken=" +
+            Regex.Match(G($"Modificar?id={id}&fecha={F}"), "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value);
 
         static decimal N(string q, params object[] p) => Convert.ToDecimal(Sql(q, p));
 
@@ -120,7 +125,7 @@ namespace QuickFactWeb.Tests
             Assert.NotEqual("1", Det(0, cod));
             Assert.NotEqual("1", Det(id, "NO" + cod));
             Assert.Equal(1m, N("SELECT COUNT(*) FROM invdet WHERE idhead = @p0", id));
-            Assert.Equal("1", V(G($"EliminarDetalles?idhead={id}")));
+            Assert.Equal("1", V(PT("EliminarDetalles", id)));
             Assert.Equal(0m, N("SELECT COUNT(*) FROM invdet WHERE idhead = @p0", id));
             Assert.Equal(0m, N("SELECT COUNT(*) FROM invlote WHERE codlote = @p0", "L" + doc));
         }
@@ -159,10 +164,13 @@ namespace QuickFactWeb.Tests
             int id = Compra(doc, cod, 10, 30);
             string Aplicada() => V(G($"VerificarSiEstaAplicado?idhead={id}"));
             Assert.Equal("2", Aplicada());
-            Assert.Equal("1", V(G($"AplicarCompra?idhead={id}")));
+            G($"AplicarCompra?idhead={id}"); // neither a link nor a post without the form's token applies it
+            P("AplicarCompra", $"idhead={id}");
+            Assert.Equal("2", Aplicada());
+            Assert.Equal("1", V(PT("AplicarCompra", id)));
             Assert.Equal("1", Aplicada());
             Assert.Equal((10m, 3m), Existencia(cod));
-            Assert.Contains("ya fue aplicado", V(G($"AplicarCompra?idhead={id}")));
+            Assert.Contains("ya fue aplicado", V(PT("AplicarCompra", id)));
             Assert.Contains($"Compra {doc}", G($"BuscarCompra?TipoCompra=1&Desde={F}&Hasta={F}&proveedor=Importadora&concepto=&comprobante={doc}"));
             Assert.DoesNotContain($"Compra {doc}", G($"BuscarCompra?TipoCompra=2&Desde={F}&Hasta={F}&proveedor=&concepto=&comprobante={doc}"));
             var html = G($"Modificar?id={id}&fecha={F}");
@@ -170,12 +178,12 @@ namespace QuickFactWeb.Tests
             Assert.Contains("Importadora Centroamericana", html);
             Assert.Equal("1", V(P("ModificarINVHead", "idhead=" + id + "&" + Cabeza(doc).Replace("Concepto=Compra", "Concepto=Cambio"))));
             Assert.Equal($"Cambio {doc}", Sql("SELECT concepto FROM invhead WHERE id = @p0", id));
-            Assert.NotEqual("1", V(G($"EliminarDetalles?idhead={id}")));
+            Assert.NotEqual("1", V(PT("EliminarDetalles", id)));
             Assert.Equal(1m, N("SELECT COUNT(*) FROM invdet WHERE idhead = @p0", id));
-            Assert.Equal("1", V(G($"AnularCompra?TipoCompra=1&idhead={id}")));
+            Assert.Equal("1", V(PT("AnularCompra", id, "TipoCompra=1&")));
             Assert.Equal((0m, 2m), Existencia(cod));
             Assert.Equal(1m, N("SELECT anulado FROM invhead WHERE id = @p0", id));
-            Assert.Contains("ya esta anulado", V(G($"AnularCompra?TipoCompra=1&idhead={id}")));
+            Assert.Contains("ya esta anulado", V(PT("AnularCompra", id, "TipoCompra=1&")));
         }
 
         [Fact]
@@ -192,7 +200,7 @@ namespace QuickFactWeb.Tests
             decimal Saldo() => N("SELECT saldo FROM cxp_head WHERE idfact = @p0 AND comprobant = @p1", id, doc);
             Assert.Equal(100m, Saldo());
             Assert.NotEqual("1", Nota(500));
-            Assert.Equal("1", V(G($"AnularCompra?TipoCompra=2&idhead={nc}")));
+            Assert.Equal("1", V(PT("AnularCompra", nc, "TipoCompra=2&")));
             Assert.Equal(113m, Saldo());
         }
 
@@ -236,7 +244,7 @@ namespace QuickFactWeb.Tests
             {
                 Assert.Contains("Periodo cerrado: El periodo esta cerrado", G("Inicio?p_mes=6,1999&bodega=2"));
                     Assert.Contains("cerrado", S(P("GuardarINVHead", Cabeza(U(), "1999-06-20", 2)), "id"));
-                Assert.Contains("cerrado", V(G($"AnularCompra?TipoCompra=1&idhead={id}")));
+                Assert.Contains("cerrado", V(PT("AnularCompra", id, "TipoCompra=1&")));
             }
             finally { Sql("DELETE FROM FechasCierres WHERE Motivo = @p0", doc); }
         }

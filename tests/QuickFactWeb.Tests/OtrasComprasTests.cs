@@ -159,6 +159,16 @@ namespace QuickFactWeb.Tests
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT anulado FROM otras_compras WHERE id = @p0", id)));
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT anulado FROM glhead WHERE origen = 'OtrasCompras' AND idorigen = @p0", id)));
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT anulado FROM cxp_head WHERE idfact = @p0 AND comprobant = @p1", id, comprob)));
+
+            var viejo = Nuevo(); // entered in a period that is closed afterwards
+            var (_, idViejo) = Crear(Compra(viejo, "2001-03-15"));
+            Sql("INSERT INTO FechasCierres (IdBodega, Fecha, Motivo) VALUES (2, '2001-03-31', @p0)", viejo);
+            try
+            {
+                Assert.Contains("El periodo esta cerrado", Sitio.Admin().Post(B + "AnularOtrasCompras", new() { ["IdHead"] = idViejo.ToString(), ["Bodega"] = "2" }));
+                Assert.Equal(0, Convert.ToInt32(Sql("SELECT anulado FROM otras_compras WHERE id = @p0", idViejo)));
+            }
+            finally { Sql("DELETE FROM FechasCierres WHERE Motivo = @p0", viejo); }
         }
     }
 }

@@ -79,20 +79,27 @@ namespace Zalvera.Datos
             // Redundant with Comando, which already assigned this connection; harmless but both
             // must refer to the same object.
             myDbCommand.Connection = myDbConnection;
-            myDbConnection.Open();
-            // pConsulta runs as raw SQL text with no parameters, so callers must not build it from
-            // user input.
-            myDbCommand.CommandText = pConsulta;
+            try
+            {
+                myDbConnection.Open();
+                // pConsulta runs as raw SQL text with no parameters, so callers must not build it from
+                // user input.
+                myDbCommand.CommandText = pConsulta;
 
-            var myTable = new DataTable();
-            IDataReader dr = myDbCommand.ExecuteReader();
-            // Load reads the reader to the end and closes it, which must happen before the
-            // connection closes.
-            myTable.Load(dr);
-            // If Open, ExecuteReader or Load throws, this line is skipped and the connection is
-            // not closed.
-            myDbConnection.Close();
-            return myTable;
+                var myTable = new DataTable();
+                using (IDataReader dr = myDbCommand.ExecuteReader())
+                {
+                    // Load reads the reader to the end and closes it, which must happen before the
+                    // connection closes.
+                    myTable.Load(dr);
+                }
+                return myTable;
+            }
+            finally
+            {
+                // Runs even when Open, ExecuteReader or Load throws, so the connection goes back.
+                myDbConnection.Close();
+            }
         }
     }
 }

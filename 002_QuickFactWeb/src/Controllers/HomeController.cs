@@ -38,10 +38,12 @@ namespace QuickFactWeb.Controllers
         //metodo_traslado_pendientesenvio
         public JsonResult metodo_traslado_pendientesenvio()
         {
-            QuickFact_Entities entities = new QuickFact_Entities();
-
             var listatraslados = new List<sp_Trasladohead_Select_Result>();
-            var listatrasladostotales = entities.sp_Trasladohead_Select(0).ToList();
+            List<sp_Trasladohead_Select_Result> listatrasladostotales;
+            using (QuickFact_Entities entities = new QuickFact_Entities())
+            {
+                listatrasladostotales = entities.sp_Trasladohead_Select(0).ToList();
+            }
             
             string IDUsuario = User.Identity.GetUserId();
             foreach (var item in listatrasladostotales)

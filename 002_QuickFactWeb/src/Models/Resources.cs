@@ -27,8 +27,8 @@ namespace QuickFactWeb.Models
                     SqlCommand cmdCommand1 = new SqlCommand(sqlStr, conexionSql);
                     cmdCommand1.CommandType = CommandType.Text;
                     cmdCommand1.Parameters.AddWithValue("pTipo", pTipo);
-                    cmdCommand1.Parameters.AddWithValue("codigo", pCliente.Codigo);
-                    cmdCommand1.Parameters.AddWithValue("Nombre", pCliente.nombre);
+                    cmdCommand1.Parameters.AddWithValue("codigo", (object)pCliente.Codigo ?? DBNull.Value);
+                    cmdCommand1.Parameters.AddWithValue("Nombre", (object)pCliente.nombre ?? DBNull.Value);
                     // The reader is not disposed on its own. It is released when the connection is
                     // disposed.
                     IDataReader sqlReader1 = cmdCommand1.ExecuteReader();

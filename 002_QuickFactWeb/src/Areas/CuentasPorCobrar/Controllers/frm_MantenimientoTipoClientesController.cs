@@ -84,6 +84,7 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
             {
                 tipocliente = new Tipclientes();
                 tipocliente.Nombre = "";
+                if (modelo.Nombre != null) ModelState.AddModelError("", "Error al verificar si el nombre ya existe!");
             }
             if (tipocliente.Nombre != "")
             {
@@ -102,7 +103,7 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
                 }
                 catch (Exception)
                 {
-                    ViewData["error"] = "Error en la inserción de Datos!";
+                    TempData["error"] = "Error en la inserción de Datos!";
                     return RedirectToAction("Index");
                 }
             }
@@ -160,6 +161,7 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
             {
                 tipocliente = new Tipclientes();
                 tipocliente.Nombre = "";
+                if (modelo.Nombre != null) ModelState.AddModelError("", "Error al verificar si el nombre ya existe!");
             }
 
             ViewBag.Tipo = db.Tipclientes.ToList();
@@ -204,5 +206,11 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
 
         }
 
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

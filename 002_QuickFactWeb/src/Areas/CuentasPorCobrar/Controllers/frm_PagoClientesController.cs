@@ -8,6 +8,7 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
     using System.Linq;
     using System.Web;
     using System.Web.Mvc;
+    using System.Web.Security;
 
     public class frm_PagoClientesController : Controller
     {
@@ -206,11 +207,15 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
             try
             {
                 var cliente = db.cliente.Where(x => x.Codigo == detalles.codcliente).FirstOrDefault();
-                ViewBag.cliente = cliente.nombre;
+                ViewBag.cliente = cliente?.nombre;
                 var objCXCDET = db.sp_Cxc_det_Select(id).ToList();
                 ViewBag.detalles = objCXCDET;
             }
-            catch { }
+            catch
+            {
+                ViewData["mensaje"] = "No se pudieron cargar los detalles del pago";
+                return PartialView("_AlertFailure");
+            }
             return PartialView(detalles);
         }
 
@@ -226,6 +231,7 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
             var usuarioBodega = User.Identity.GetUserName();
             var bod = db.Users.Where(x => x.UserName == usuarioBodega).SingleOrDefault().IdBodega;
             var objrespverifcierre = VerificacionCierres.verificar(obj.fecha, Convert.ToInt32(bod));
+            if (objrespverifcierre.SePuede != 0) objrespverifcierre = VerificacionCierres.verificar(db.sp_Cxc_Select(id).FirstOrDefault()?.fecha ?? obj.fecha, Convert.ToInt32(bod));
             string mensaje = "";
             if (objrespverifcierre.SePuede == 0) { mensaje = objrespverifcierre.Motivo; }
             else
@@ -279,9 +285,12 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
             string retorno = "";
             try
             {
+                if (!FormsAuthentication.Authenticate(model.UserName, model.Password))
+                    return Json(new { respuesta = "2", mensaje = "Usuario o contraseña incorrectos" }, JsonRequestBehavior.AllowGet);
                 var usuarioBodega = User.Identity.GetUserName();
                 var bod = db.Users.Where(x => x.UserName == usuarioBodega).SingleOrDefault().IdBodega;
                 var objrespverifcierre = VerificacionCierres.verificar(fecha, Convert.ToInt32(bod));
+                if (objrespverifcierre.SePuede != 0) objrespverifcierre = VerificacionCierres.verificar(db.sp_Cxc_Select(IdHead).FirstOrDefault().fecha, Convert.ToInt32(bod));
                 string mensaje = "";
                 if (objrespverifcierre.SePuede == 0) {
                     retorno = "1";
@@ -325,9 +334,12 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
             string retorno = "";
             try
             {
+                if (!FormsAuthentication.Authenticate(model.UserName, model.Password))
+                    return Json(new { respuesta = "2", mensaje = "Usuario o contraseña incorrectos" }, JsonRequestBehavior.AllowGet);
                 var usuarioBodega = User.Identity.GetUserName();
                 var bod = db.Users.Where(x => x.UserName == usuarioBodega).SingleOrDefault().IdBodega;
                 var objrespverifcierre = VerificacionCierres.verificar(fecha, Convert.ToInt32(bod));
+                if (objrespverifcierre.SePuede != 0) objrespverifcierre = VerificacionCierres.verificar(db.sp_Cxc_Select(IdHead).FirstOrDefault().fecha, Convert.ToInt32(bod));
                
                 if (objrespverifcierre.SePuede == 0) {
                     retorno = "1";
@@ -350,6 +362,12 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
                 return Json(new { respuesta = retorno, mensaje = mensaje }, JsonRequestBehavior.AllowGet);
             }
         
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

@@ -60,7 +60,7 @@ namespace QuickFactWeb.Areas.CuentasPorPagar.Controllers
             String nombreusuario = User.Identity.GetUserName();
 
             int resultado = 0;
-            foreach (var item in detalle)
+            foreach (var item in detalle ?? new QuedansModelo[0])
             {
                 bool sel = item.seleccionar;
             }
@@ -79,7 +79,7 @@ namespace QuickFactWeb.Areas.CuentasPorPagar.Controllers
                                                                        objeto.comprob_head,
                                                                        objeto.idbodega
                                                                        ).FirstOrDefault());
-            foreach (var item in detalle)
+            foreach (var item in detalle ?? new QuedansModelo[0])
             {
                 if (item.seleccionar == true)
                 {
@@ -162,11 +162,12 @@ namespace QuickFactWeb.Areas.CuentasPorPagar.Controllers
                 List<sp_CuentasPorPagar_Select_Result> disponibles = ctaspp.Where(pp => !(listadetalles.Select(ex => ex.idcuenta).Contains(pp.id))).ToList();
                 ViewBag.disponibles = disponibles;
                 sp_Proveedores_Select_Result prov = db.sp_Proveedores_Select(2, row.proveedor, "").FirstOrDefault();
-                ViewBag.proveedor = prov.nombre;
+                ViewBag.proveedor = prov?.nombre;
             }
             catch
             {
-
+                ViewData["mensaje"] = "No se pudieron cargar los detalles del quedan";
+                return PartialView("_AlertFailure");
             }
 
             return PartialView(row);
@@ -290,5 +291,11 @@ namespace QuickFactWeb.Areas.CuentasPorPagar.Controllers
             return Json(result, JsonRequestBehavior.AllowGet);
         }
     
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -95,15 +95,19 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
                     ModelState.AddModelError("Imagen", "El archivo seleccionado no es una imagen");
                     return PartialView(modelo);
                 }
+                // An invalid model goes back to the form before any file is saved.
+                if (!ModelState.IsValid)
+                {
+                    return PartialView(modelo);
+                }
                 if (archivofoto != null)
                 {
-                //  ImagenTipo = /Imagenes/ImagenesProductos/NombreEmpresa_yyyyMMddHHmmss.tipodearchivo
-                //  /Imagenes/ImagenesProductos/+nombre de empresa +"_"+cadena de fecha y hora +"."+tipo de archivo
-                    modelo.Imagen = "/Imagenes/ImagenesProductos/" + ImagenNombreEmpresa + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + System.IO.Path.GetExtension(archivofoto.FileName);
+                //  ImagenTipo = /Imagenes/ImagenesProductos/NombreEmpresa_yyyyMMddHHmmss_guid.tipodearchivo
+                //  /Imagenes/ImagenesProductos/+nombre de empresa +"_"+cadena de fecha y hora +"_"+guid +"."+tipo de archivo
+                    modelo.Imagen = "/Imagenes/ImagenesProductos/" + ImagenNombreEmpresa + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + Guid.NewGuid().ToString("N") + System.IO.Path.GetExtension(archivofoto.FileName);
                     // The path is app-relative and rooted at the site, so it is stored as a URL
-                    // and mapped to disk only for saving. Two uploads in the same second with the
-                    // same extension get the same name and the later one overwrites the earlier
-                    // file.
+                    // and mapped to disk only for saving. The guid keeps two uploads in the same
+                    // second from sharing a name.
                     archivofoto.SaveAs(Server.MapPath(modelo.Imagen));
                 }
                 else
@@ -112,8 +116,6 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
                     // not kept.
                     modelo.Imagen = "Imagen Pendiente";
                 }
-                // Validation is checked after the file is already saved, so an invalid model can
-                // leave an orphan image on disk.
                 if (ModelState.IsValid)
                 {
                     try
@@ -181,14 +183,13 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
               
                 //  ImagenTipo = /Imagenes/ImagenesProductos/NombreEmpresa_yyyyMMddHHmmss.tipodearchivo
                 //  /Imagenes/ImagenesProductos/+nombre de empresa +"_"+cadena de fecha y hora +"."+tipo de archivo
-                    modelo.Imagen = "/Imagenes/ImagenesProductos/" + ImagenNombreEmpresa + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + System.IO.Path.GetExtension(archivofoto.FileName);
+                    modelo.Imagen = "/Imagenes/ImagenesProductos/" + ImagenNombreEmpresa + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + Guid.NewGuid().ToString("N") + System.IO.Path.GetExtension(archivofoto.FileName);
                     archivofoto.SaveAs(Server.MapPath(modelo.Imagen));
                 }
                 else
                 {
-                    // Editing without choosing a file replaces any existing picture reference with
-                    // the placeholder.
-                    modelo.Imagen = "Imagen Pendiente";
+                    // Editing without choosing a file keeps the stored picture reference.
+                    modelo.Imagen = eModelo.Imagen;
                 }
                 try
                 {
@@ -202,7 +203,11 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
                 }
 
             }
-            // An invalid model state skips the update silently and just returns to the list.
+            else
+            {
+                // An invalid model state goes back to the form with its errors.
+                return PartialView(modelo);
+            }
             return RedirectToAction("Index");
         }
 

@@ -71,14 +71,14 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
 
             if (ModelState.IsValid) //Validamos que los datos ingresados se correctos
             {
-                // The insert and the audit entry run outside the try below, so an exception from
-                // either propagates instead of showing the failure alert.
-                db.sp_SubGrupos_Insert(modelo.Idlinea,modelo.Descripcion,modelo.cta_venta,modelo.cta_costo,modelo.cta_inven, modelo.ctavtaexe, modelo.cta_vtaconsumidor);
-                // The audit entry records the action with the signed-in user's name after the
-                // insert completes.
-                QuickFactWeb.Models.GetIp.bitacora("frm_MantenimientoSubGrupos", "Insertar", "creacion de sub-grupo: " + modelo.Descripcion, User.Identity.GetUserName());
+                // The insert and the audit entry run inside the try below, so an exception from
+                // either shows the failure alert.
                 try
                 {
+                    db.sp_SubGrupos_Insert(modelo.Idlinea,modelo.Descripcion,modelo.cta_venta,modelo.cta_costo,modelo.cta_inven, modelo.ctavtaexe, modelo.cta_vtaconsumidor);
+                    // The audit entry records the action with the signed-in user's name after the
+                    // insert completes.
+                    QuickFactWeb.Models.GetIp.bitacora("frm_MantenimientoSubGrupos", "Insertar", "creacion de sub-grupo: " + modelo.Descripcion, User.Identity.GetUserName());
                     ViewData["mensaje"] = "El registro ha sido agregado!";
                     return PartialView("_AlertSuccess");
                 }
@@ -202,6 +202,12 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
                 _Lista_Modelo.Add(_gp);
             }
              return PartialView(_Lista_Modelo);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
         }
 	}
 }

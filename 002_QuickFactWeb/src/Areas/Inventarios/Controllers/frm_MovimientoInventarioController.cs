@@ -52,8 +52,8 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
 
                 var Fecha = DateTime.Now.Day;
                 string dia = "";
-                                                              //Evaluacion si cae el dia 30 y 31 en febrero
-                if (meses[0] == Convert.ToString(2) && (Fecha == 30 || Fecha == 31))
+                                                              //Evaluacion si cae el dia 29, 30 y 31 en febrero
+                if (meses[0] == Convert.ToString(2) && (Fecha == 29 || Fecha == 30 || Fecha == 31))
                 {
                     Fecha = 28;
 
@@ -145,7 +145,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             modelo.tipodoc = resultado.tipodoc;
             modelo.tipofactura = resultado.tipofactura;
             modelo.usuario = resultado.usuario;
-            modelo.NombreProveedor = _db.proveedores.FirstOrDefault(x => x.Codigo == modelo.codprov).nombre;
+            modelo.NombreProveedor = _db.proveedores.FirstOrDefault(x => x.Codigo == modelo.codprov)?.nombre;
             ViewBag.HabilitarModificacion = "0";
           
               var verificarsicompraestaaplicada = _db.sp_VerificarSiCompraEstaAplicada(id).FirstOrDefault().Value;
@@ -262,7 +262,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             }
             catch (Exception ex)
             {
-
+                return Json(new { valor = ex.Message }, JsonRequestBehavior.AllowGet);
             }
             return Json(new
             {
@@ -344,7 +344,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             }
             catch (Exception e)
             {
-                return Json(new { valor = e }, JsonRequestBehavior.AllowGet);
+                return Json(new { valor = e.Message }, JsonRequestBehavior.AllowGet);
             }
         }
 
@@ -455,6 +455,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             }
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult AplicarCompra(int idhead)
         {
             try
@@ -572,6 +573,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             }
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult EliminarDetalles(int idhead)
         {
             try
@@ -608,6 +610,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             }
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult AnularCompra(int TipoCompra, int idhead)
         {
             try
@@ -633,7 +636,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             var pro = new sp_Maeinv_Select_Result();
             pro = _db.sp_Maeinv_Select(cod).FirstOrDefault();
 
-            if (pro.t_prod == 1)
+            if (pro?.t_prod == 1)
             {
                 var bodeinv = _db.BODEGA_INV.Where(x => x.BODEGA == bodega && x.CODINV == cod).FirstOrDefault();
                 if (bodeinv != null)
@@ -648,7 +651,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
                     }
                 }
             }
-            else
+            else if (pro != null)
             {
                 Continuar = "si";
             }
@@ -690,7 +693,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
                 }
 
                 _db.sp_Proveedores_Insert(modelo.Codigo, modelo.Codempresa, modelo.nombre, modelo.nombre2, modelo.contacto, modelo.puesto, modelo.telef1, modelo.telef2, modelo.EMAIL, modelo.WEB, modelo.direccion, modelo.ZONA, modelo.nacionalidad, modelo.DEPTO, modelo.municip, modelo.TIPO_CLI, modelo.contrib_campo, modelo.EXENTO_campo, modelo.DECLAIVA_campo, modelo.NRC, modelo.giro, modelo.NIT, modelo.clasifi, modelo.LOC_EXT_campo, modelo.LIMCRED, modelo.DIACOBRO, modelo.DIAQUEDAN, modelo.PLAZO, modelo.tipopago, modelo.CTAABO, modelo.CTACAR, modelo.ULTABO, modelo.CUENTA, modelo.Vcomision, modelo.dui, modelo.IdPaises, Usuario1);
-                QuickFactWeb.Models.proveedores ObtenerProveedor = _db.proveedores.ToList().LastOrDefault();
+                QuickFactWeb.Models.proveedores ObtenerProveedor = _db.proveedores.FirstOrDefault(x => x.Codigo == modelo.Codigo);
 
                 return Json(new { nombre = ObtenerProveedor.nombre, idpro = ObtenerProveedor.Codigo, sem_campo = ObtenerProveedor.contrib }, JsonRequestBehavior.AllowGet);
             }
@@ -816,6 +819,12 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
                 return Json(new { valor = resp }, JsonRequestBehavior.AllowGet);
          
          }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _db.Dispose();
+            base.Dispose(disposing);
+        }
 
     }
 }

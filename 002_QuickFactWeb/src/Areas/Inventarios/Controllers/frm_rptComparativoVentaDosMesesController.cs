@@ -119,5 +119,11 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             }
             
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -93,5 +93,11 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
                 return Json(new { descripcion = "", precio = 0d });
             }
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -136,11 +136,6 @@ namespace QuickFactWeb.Areas.Inventarios.Models
         public string Email { get; set; }
 
         /// <summary>
-        /// Each instance opens its own entity context, used by Asignar to look up the cliente row.
-        /// </summary>
-        private QuickFact_Entities db = new QuickFact_Entities();
-
-        /// <summary>
         /// Copies a quote header into this model and, when it has a Ubicacion, fills delivery
         /// totals, dates and contact data from the matching cliente row.
         /// </summary>
@@ -173,11 +168,14 @@ namespace QuickFactWeb.Areas.Inventarios.Models
             FechaAprobacion = pParametros.Ubicacion == null ? DateTime.Now.Date : pParametros.FechaAprobacion;
 
 
-            // Returns null when no cliente row has this Codigo.
-            Datos_Cliente = db.cliente.Where(x => x.Codigo == pParametros.Codigo).FirstOrDefault();
+            // An empty cliente stands in when no cliente row has this Codigo.
+            using (QuickFact_Entities db = new QuickFact_Entities())
+            {
+                Datos_Cliente = db.cliente.Where(x => x.Codigo == pParametros.Codigo).FirstOrDefault() ?? new cliente();
+            }
 
-            // Contact fields are read only when Ubicacion is set; with Ubicacion set and no
-            // cliente row for the code, these reads throw NullReferenceException.
+            // Contact fields are read only when Ubicacion is set; with no cliente row for the
+            // code they stay null.
             Direccion = pParametros.Ubicacion == null ? "" : Datos_Cliente.direccion;
             Telefono = pParametros.Ubicacion == null ? "" : Datos_Cliente.telef1;
             OrdenadoPor = pParametros.Ubicacion == null ? "" : Datos_Cliente.contacto;

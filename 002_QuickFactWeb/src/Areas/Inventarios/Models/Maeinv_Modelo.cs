@@ -199,7 +199,6 @@ namespace QuickFactWeb.Areas.Inventarios.Models
 
         public int IdMaeinv_Adicionales { get; set; }
 
-        QuickFact_Entities db = new QuickFact_Entities();
         /// <summary>
         /// Copies the entity into the form, turning null text into "" and null numbers into 0 so
         /// the views never get nulls. It then loads comment, image and id from
@@ -255,7 +254,10 @@ namespace QuickFactWeb.Areas.Inventarios.Models
             {
                 // Keyed on codinv after it is normalised above, so a null product code queries
                 // with "". Only the first row returned is used.
-                Respuesta = db.sp_Maeinv_adicionales_Select(codinv).FirstOrDefault();
+                using (QuickFact_Entities db = new QuickFact_Entities())
+                {
+                    Respuesta = db.sp_Maeinv_adicionales_Select(codinv).FirstOrDefault();
+                }
                 // No extra-details row for this product: default to empty strings and id 0, which
                 // callers can take as "no row yet".
                 if (Respuesta == null) {
@@ -268,7 +270,8 @@ namespace QuickFactWeb.Areas.Inventarios.Models
                 }
             }
             catch {
-                Respuesta = new sp_Maeinv_adicionales_Select_Result();
+                // A failed call is not taken as "no row yet": the error reaches the caller.
+                throw;
             }
             Comentario = Respuesta.comentario == null ? "" : Respuesta.comentario;
             foto_adicionales = Respuesta.foto == null ? "" : Respuesta.foto;

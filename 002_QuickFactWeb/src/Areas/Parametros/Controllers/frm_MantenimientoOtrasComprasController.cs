@@ -316,9 +316,7 @@ namespace QuickFactWeb.Areas.Parametros.Controllers {
 					return Json(cat, JsonRequestBehavior.AllowGet);
 				}
 			}
-			// This fallback omits AllowGet, so a GET that reaches it fails while a GET that finds
-			// matches succeeds.
-			return Json(resp);
+			return Json(resp, JsonRequestBehavior.AllowGet);
 		}
 
 		public JsonResult ObtenerDatosProveedor(string cod) {
@@ -362,7 +360,8 @@ namespace QuickFactWeb.Areas.Parametros.Controllers {
 			DateTime fecVal = DateTime.Now.Date;
 			try 
 			{
-				//Validacion de cierres para no permitir guardar movimiento con fecha anterior a la fecha de cierre
+				//Validacion de cierres para no permitir anular una compra con fecha anterior a la fecha de cierre
+				fecVal = db.sp_Otras_Compras_Select(IdHead, fecVal, fecVal).First().fecha_ing;
 				sp_PuedeProcesarMovimiento_Result validacion = VerificacionCierres.verificar(fecVal, Bodega);
 				if (validacion.SePuede == 0)
 				{

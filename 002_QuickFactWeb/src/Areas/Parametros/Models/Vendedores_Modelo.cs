@@ -43,9 +43,8 @@ namespace QuickFactWeb.Areas.Parametros.Models
         {
             Id = pParametro.Codigo;
             Nombre = pParametro.nombre == null ? string.Empty : pParametro.nombre;
-            // Value throws InvalidOperationException when meta_v is null, so a record without a
-            // goal cannot be loaded.
-            Meta = pParametro.meta_v.Value;
+            // A record without a goal gets 0.
+            Meta = pParametro.meta_v.GetValueOrDefault();
             NombreUsuario = pParametro.nombre_user == null ? string.Empty : pParametro.nombre_user;
             imagen = pParametro.Imagen == null ? string.Empty : pParametro.Imagen;
             // A missing group becomes 0.
