@@ -62,11 +62,11 @@ namespace Zalvera.Datos
         public IDataParameter Parametro(string pNombre, DbType pTipo, object pValor)
         {
             // DbType is set before the value so the parameter type comes from pTipo rather than
-            // being inferred from pValor; a null pValor is sent as-is, not as DBNull.Value.
+            // being inferred from pValor; a null pValor is sent as DBNull.Value, a SQL NULL.
             var myParam = new SqlParameter();
             myParam.DbType = pTipo;
             myParam.ParameterName = pNombre;
-            myParam.Value = pValor;
+            myParam.Value = pValor ?? System.DBNull.Value;
             return myParam;
         }
         /// <summary>

@@ -18,7 +18,7 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
     {
         /// <summary>
         /// Context is created per controller instance and used by every action of that request; it
-        /// is not disposed here.
+        /// is disposed with the controller.
         /// </summary>
         private QuickFact_Entities db = new QuickFact_Entities();
         ///  Se declara e inicializa una variable tipo cadena donde 
@@ -236,6 +236,12 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
             // map to a non-image type and are rejected.
             return tipo.StartsWith("image/", StringComparison.OrdinalIgnoreCase)
                 && !tipo.Equals("image/svg+xml", StringComparison.OrdinalIgnoreCase);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

@@ -385,5 +385,11 @@ namespace QuickFactWeb.Areas.Parametros.Controllers {
 				return Json(new { Success = resp }, JsonRequestBehavior.AllowGet);  
 			}
 		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) db.Dispose();
+			base.Dispose(disposing);
+		}
 	}
 }
