@@ -206,7 +206,6 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Controllers
 
         }
 
-
         protected override void Dispose(bool disposing)
         {
             if (disposing) db.Dispose();

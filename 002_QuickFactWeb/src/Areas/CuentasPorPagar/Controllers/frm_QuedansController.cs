@@ -291,7 +291,6 @@ namespace QuickFactWeb.Areas.CuentasPorPagar.Controllers
             return Json(result, JsonRequestBehavior.AllowGet);
         }
     
-
         protected override void Dispose(bool disposing)
         {
             if (disposing) db.Dispose();
