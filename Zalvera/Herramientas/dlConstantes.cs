@@ -9,12 +9,12 @@ namespace Zalvera.Herramientas
     public class dlConstantes
     {
         public string pConexion;
-        private Datos.dbConnect _mydb;
+        private dbConnect _mydb;
 
-        public dlConstantes(string pConnetionString)
+        public dlConstantes(string pConnectionString)
         {
-            pConexion = pConnetionString;
-            _mydb = new dbConnect(pConnetionString);
+            pConexion = pConnectionString;
+            _mydb = new dbConnect(pConnectionString);
         }
         public ConstantesDelSistema Obtener()
         {
