@@ -14,10 +14,10 @@ namespace QuickFactWeb.Controllers
 
             using (var _ctx = new QuickFact_Entities())
             {
-                List<municipios> enrolls = _ctx.municipios.Where(p => p.coddepto == idDept).ToList();
+                List<municipios> municipiosDepto = _ctx.municipios.Where(p => p.coddepto == idDept).ToList();
                 // ToList runs the query before the context is disposed; the list feeds the select
                 // list, and idMunic, if null or absent, preselects nothing.
-                ViewBag.munic = new SelectList(enrolls, "id", "nombre", idMunic);
+                ViewBag.munic = new SelectList(municipiosDepto, "id", "nombre", idMunic);
             }
             return PartialView();
         }

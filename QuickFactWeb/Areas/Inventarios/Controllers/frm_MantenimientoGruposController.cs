@@ -213,20 +213,20 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
 
         public ActionResult Lista()
         {
-            List<Grupos> modeloPuesto = db.Grupos.ToList();
-            List<Grupos_Modelo> vPuestoModelo = new List<Grupos_Modelo>();
-            Grupos_Modelo puesto;
-            foreach (var item in modeloPuesto)
+            List<Grupos> modeloGrupos = db.Grupos.ToList();
+            List<Grupos_Modelo> vGruposModelo = new List<Grupos_Modelo>();
+            Grupos_Modelo grupo;
+            foreach (var item in modeloGrupos)
             {
-                puesto = new Grupos_Modelo();
-                puesto.Descripcion = item.Descripcion;
-                puesto.eslubricante=item.eslubricante;
-                puesto.Id = item.Id;
-                puesto.PorcentajeIva = item.PorcentajeIva;
-                puesto.Imagen = item.Imagen;
-                vPuestoModelo.Add(puesto);
+                grupo = new Grupos_Modelo();
+                grupo.Descripcion = item.Descripcion;
+                grupo.eslubricante=item.eslubricante;
+                grupo.Id = item.Id;
+                grupo.PorcentajeIva = item.PorcentajeIva;
+                grupo.Imagen = item.Imagen;
+                vGruposModelo.Add(grupo);
             }
-            return PartialView(vPuestoModelo);
+            return PartialView(vGruposModelo);
         }
 
         private static bool EsArchivoDeImagen(string nombreArchivo)

@@ -198,8 +198,8 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
 
         public JsonResult gettipo(int pTipo)
         {
-            var CodInterId = _db.tip_movinv.Where(x => x.tipo == pTipo).ToList();
-            return Json(CodInterId, JsonRequestBehavior.AllowGet);
+            var tipos = _db.tip_movinv.Where(x => x.tipo == pTipo).ToList();
+            return Json(tipos, JsonRequestBehavior.AllowGet);
 
         }
 
