@@ -14,8 +14,7 @@ namespace QuickFactWeb.Models
         /// </summary>
         public static System.Data.SqlClient.SqlConnection Conectar(string pConexion)
         {
-            System.Data.SqlClient.SqlConnection objConexion = new System.Data.SqlClient.SqlConnection(pConexion);
-            return objConexion;
+            return new System.Data.SqlClient.SqlConnection(pConexion);
         }
     }
 }

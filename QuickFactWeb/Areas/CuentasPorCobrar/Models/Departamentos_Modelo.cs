@@ -26,7 +26,7 @@ namespace QuickFactWeb.Areas.CuentasPorCobrar.Models
             codigo = pParametro.codigo;
             Nombre = pParametro.nombre == null ? string.Empty : pParametro.nombre;
             // A null IdPais maps to 0, so 0 stands for "no country" once copied.
-            IdPais = (pParametro.IdPais.HasValue == false) ? 0 : pParametro.IdPais.GetValueOrDefault();
+            IdPais = pParametro.IdPais ?? 0;
         }
     }
 }

@@ -10,7 +10,6 @@ namespace QuickFactWeb.Areas.Inventarios.Controllers
     using Zalvera.Entidades;
     using Zalvera.Herramientas;
     using Microsoft.AspNet.Identity;
-    using System.Linq;
 
     [Authorize]
     public class frm_rptVentasAgrupadasPorProductoController : Controller
